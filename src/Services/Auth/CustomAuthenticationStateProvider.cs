@@ -1,0 +1,113 @@
+using Microsoft.AspNetCore.Components.Authorization;
+using Microsoft.AspNetCore.Components.Server.ProtectedBrowserStorage;
+using System.Security.Claims;
+using CreditLife.Models.Auth;
+using CreditLife.Data;
+using Microsoft.EntityFrameworkCore;
+
+namespace CreditLife.Services.Auth
+{
+    public class CustomAuthenticationStateProvider : AuthenticationStateProvider
+    {
+        private const string SessionKey = "UserSession";
+        private readonly ProtectedSessionStorage _sessionStorage;
+        private readonly IDbContextFactory<AppDbContext> _dbContextFactory;
+
+        // Mendefinisikan status anonim yang aman jika belum ada sesi login
+        private readonly ClaimsPrincipal _anonymous = new(new ClaimsIdentity());
+
+        public CustomAuthenticationStateProvider(
+            ProtectedSessionStorage sessionStorage,
+            IDbContextFactory<AppDbContext> dbContextFactory)
+        {
+            _sessionStorage = sessionStorage;
+            _dbContextFactory = dbContextFactory;
+        }
+
+        // Metode utama yang dipanggil Blazor untuk mengecek siapa yang sedang login
+        public override async Task<AuthenticationState> GetAuthenticationStateAsync()
+        {
+            try
+            {
+                var sessionResult = await _sessionStorage.GetAsync<UserSession>(SessionKey);
+
+                if (!sessionResult.Success || sessionResult.Value == null)
+                {
+                    return new AuthenticationState(_anonymous);
+                }
+
+                var user = CreateClaimsPrincipal(sessionResult.Value);
+                return new AuthenticationState(user);
+            }
+            catch
+            {
+                // Fallback jika tidak ada sesi atau JS Interop belum siap pada saat render awal
+                return new AuthenticationState(_anonymous);
+            }
+        }
+
+        // Metode yang dipanggil saat Login
+        public async Task SignInAsync(UserSession session)
+        {
+            await _sessionStorage.SetAsync(SessionKey, session);
+
+            var user = CreateClaimsPrincipal(session);
+            NotifyAuthenticationStateChanged(Task.FromResult(new AuthenticationState(user)));
+        }
+
+        // Metode yang dipanggil saat Logout
+        public async Task SignOutAsync()
+        {
+            await _sessionStorage.DeleteAsync(SessionKey);
+            NotifyAuthenticationStateChanged(Task.FromResult(new AuthenticationState(_anonymous)));
+        }
+
+        private static ClaimsPrincipal CreateClaimsPrincipal(UserSession session)
+        {
+            var identity = new ClaimsIdentity(new[]
+            {
+                new Claim(ClaimTypes.NameIdentifier, session.UserId),
+                new Claim(ClaimTypes.Name, session.Username)
+            }, "CreditLife");
+
+            return new ClaimsPrincipal(identity);
+        }
+
+        // Metode helper untuk mendapatkan detail userId dan username yang sedang aktif / masuk
+        public async Task<UserSession?> GetCurrentUserAsync()
+        {
+            var sessionResult = await _sessionStorage.GetAsync<UserSession>(SessionKey);
+            return sessionResult.Success ? sessionResult.Value : null;
+        }
+
+        public async Task<bool> HasAccessToUrlAsync(string relativePath)
+        {
+            var currentUser = await GetCurrentUserAsync();
+
+            if (currentUser == null)
+            {
+                return false;
+            }
+
+            await using var context = await _dbContextFactory.CreateDbContextAsync();
+
+            var assignedMenuNames = await (from r in context.RolesModels
+                                           join um in context.UserMappingsModels on r.RoleName equals um.RoleName
+                                           join rm in context.RoleMappingsModels on r.RoleName equals rm.RoleName
+                                           join m in context.MenusModels on rm.MenuName equals m.MenuName
+                                           where r.IsActive == true
+                                              && um.IsActive == true
+                                              && rm.IsActive == true
+                                              && m.IsActive == true
+                                              && um.UserId == currentUser.UserId
+                                              && !string.IsNullOrEmpty(m.Url)
+                                           select m.Url).ToListAsync();
+
+            return assignedMenuNames.Any(url =>
+            {
+                var menuUrl = url.ToLower().Trim('/');
+                return menuUrl.Contains(relativePath) || relativePath.Contains(menuUrl);
+            });
+        }
+    }
+}
