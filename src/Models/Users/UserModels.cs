@@ -41,7 +41,7 @@ namespace CreditLife.Models.Users
         /// </summary>
         [StringLength(255, ErrorMessage = "Password maksimal 255 karakter.")]
         [Column("password")]
-        public string Password { get; set; }
+        public string? Password { get; set; }
 
         /// <summary>
         /// The column allows 150 characters while the message text says 100; validation enforces
@@ -55,15 +55,15 @@ namespace CreditLife.Models.Users
 
         [StringLength(50, ErrorMessage = "Nama Departemen maksimal 50 karakter.")]
         [Column("department")]
-        public string Department { get; set; }
+        public string? Department { get; set; }
 
         [StringLength(50, ErrorMessage = "Nama Divisi maksimal 50 karakter.")]
         [Column("division")]
-        public string Division { get; set; }
+        public string? Division { get; set; }
 
         [StringLength(50, ErrorMessage = "Nama Jabatan maksimal 50 karakter.")]
         [Column("position")]
-        public string Position { get; set; }
+        public string? Position { get; set; }
 
         [Column("branch_id")]
         public int? BranchId { get; set; }
@@ -71,7 +71,7 @@ namespace CreditLife.Models.Users
         [StringLength(20, ErrorMessage = "Nomor Telepon maksimal 20 karakter.")]
         [Phone(ErrorMessage = "Format nomor telepon tidak valid.")]
         [Column("phone_number")]
-        public string PhoneNumber { get; set; }
+        public string? PhoneNumber { get; set; }
 
         [Column("last_login")]
         public DateTime? LastLogin { get; set; }

@@ -91,17 +91,17 @@ namespace CreditLife.Services.Auth
 
             await using var context = await _dbContextFactory.CreateDbContextAsync();
 
-            var assignedMenuNames = await (from r in context.RolesModels
-                                           join um in context.UserMappingsModels on r.RoleName equals um.RoleName
-                                           join rm in context.RoleMappingsModels on r.RoleName equals rm.RoleName
-                                           join m in context.MenusModels on rm.MenuName equals m.MenuName
+            var assignedMenuNames = await (from r in context.Roles
+                                           join um in context.UserRoles on r.RoleId equals um.RoleId
+                                           join rm in context.RoleMenus on r.RoleId equals rm.RoleId
+                                           join m in context.Menus on rm.MenuId equals m.MenuId
                                            where r.IsActive == true
                                               && um.IsActive == true
                                               && rm.IsActive == true
                                               && m.IsActive == true
                                               && um.UserId == currentUser.UserId
-                                              && !string.IsNullOrEmpty(m.Url)
-                                           select m.Url).ToListAsync();
+                                              && !string.IsNullOrEmpty(m.MenuUrl)
+                                           select m.MenuUrl).ToListAsync();
 
             return assignedMenuNames.Any(url =>
             {

@@ -1,6 +1,5 @@
 using CreditLife.Common;
 using CreditLife.Data;
-using CreditLife.Models;
 using CreditLife.Models.Partner;
 using CreditLife.Services.Auth;
 using Microsoft.EntityFrameworkCore;

@@ -2,7 +2,6 @@ using CreditLife.Common;
 using CreditLife.Data;
 using CreditLife.Models.Partner;
 using CreditLife.Services.Auth;
-using CreditLife.Services.Logging;
 using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.EntityFrameworkCore;
 using Serilog;

@@ -41,7 +41,7 @@ namespace CreditLife.Services.Users
         /// <summary>
         /// Menyimpan pembaharuan list role ke database (Menghapus seluruh role lama dan memasukkan data checklist baru untuk user ini secara transaksional).
         /// </summary>
-        public async Task<(bool IsSuccess, string Message)> SaveUserRolesAsync(string userId, List<UserRoleModels> selectedRoles)
+        public async Task<(bool Success, string Message)> SaveUserRolesAsync(string userId, List<UserRoleModels> selectedRoles)
         {
             using var context = await _dbContextFactory.CreateDbContextAsync();
             // Delete and insert share this transaction, so a failure at any step leaves the user's

@@ -86,7 +86,7 @@ partial class PartnerLicenses
 
     private async Task ConfirmDelete(PartnerLicenseModels item)
     {
-        if (await UI.ConfirmAsync("Delete License", "Are you sure?", "Ya, Lanjutkan", isDestructive: true))
+        if (await UI.ConfirmAsync("Delete License", "Are you sure?", "Ya, Lanjutkan", isDanger: true))
         {
             var res = await LicenseService.DeleteAsync(item.license_id);
             if (res.IsSuccess) { await LoadDataAsync(); await UI.ShowSuccessAsync("Deleted", res.Message); }
@@ -96,7 +96,7 @@ partial class PartnerLicenses
 
     private async Task ConfirmBulkDelete()
     {
-        if (await UI.ConfirmAsync("Bulk Delete", $"Delete {selectedLicenses.Count} licenses?", "Ya, Lanjutkan", isDestructive: true))
+        if (await UI.ConfirmAsync("Bulk Delete", $"Delete {selectedLicenses.Count} licenses?", "Ya, Lanjutkan", isDanger: true))
         {
             // Runs the deletes one at a time and ignores each result, so the success message shows
             // even if some fail; the reload then shows which licences are really left.

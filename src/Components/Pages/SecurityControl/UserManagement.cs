@@ -136,7 +136,7 @@ namespace CreditLife.Components.Pages.SecurityControl
                 "<p class=\"text-muted small mb-4\">Anda tidak memiliki kewenangan (*View Permission*) untuk mengakses modul User Management ini. Silakan hubungi Administrator.</p>");
             builder.OpenElement(6, "button");
             builder.AddAttribute(7, "class", "btn btn-secondary px-4 rounded-3 text-white");
-            builder.AddAttribute(8, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => NavigationManager.NavigateTo("/creditlife/dashboard")));
+            builder.AddAttribute(8, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => NavigationManager.NavigateTo("/creditlife/dashboard/executive")));
             builder.AddMarkupContent(9, "<i class=\"fas fa-arrow-left me-2\"></i> Kembali ke Dashboard");
             builder.CloseElement();
             builder.CloseElement();

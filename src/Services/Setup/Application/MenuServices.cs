@@ -1,3 +1,4 @@
+using System.Security.Claims;
 using CreditLife.Data;
 using CreditLife.Models.Setup.Application;
 using CreditLife.Services.Auth;
@@ -43,11 +44,7 @@ namespace CreditLife.Services.Setup.Application
             var user = authState.User;
 
             // ── Log identitas user + claims groups/role yang dikirim Okta ──────
-            var username = user.FindFirst("preferred_username")?.Value
-                        ?? user.FindFirst("cn")?.Value
-                        ?? user.FindFirst("name")?.Value
-                        ?? user.FindFirst("username")?.Value
-                        ?? "anonymous";
+            var username = user.FindFirst(ClaimTypes.Name)?.Value ?? "anonymous";
 
             _logger.LogInformation(
                 "[MenuService] User={User} | Authenticated={Auth}",
@@ -60,12 +57,8 @@ namespace CreditLife.Services.Setup.Application
                     claim.Type, claim.Value, claim.Issuer);
             }
 
-            // Same fallback order as the logged name, but without the "anonymous" default, so a
-            // user with none of these claims gets no menus.
-            var userId = user.FindFirst("preferred_username")?.Value
-                            ?? user.FindFirst("cn")?.Value
-                            ?? user.FindFirst("name")?.Value
-                            ?? user.FindFirst("username")?.Value;
+            // The user id claim, without the "anonymous" default, so a visitor gets no menus.
+            var userId = user.FindFirst(ClaimTypes.NameIdentifier)?.Value;
 
             if (string.IsNullOrEmpty(userId))
                 return new List<MenuModels>();
@@ -78,20 +71,17 @@ var menuRows = await (
 
     from m in context.Menus
 
-    // Join ke tabel projections berdasarkan ProjectId
-    join proj in context.Projects on m.ProjectId equals proj.ProjectId
-
-    // Inner join (akses langsung) ke role_menus untuk mendapatkan RolesName
+    // Inner join (akses langsung) ke role_menus
     join rm in context.RoleMenus on m.MenuId equals rm.MenuId
 
     // Inner join to user_roles to verify user has this role
-    join ur in context.UserRoles on rm.RolesId equals ur.RolesId
+    join ur in context.UserRoles on rm.RoleId equals ur.RoleId
 
     // Join ke tabel roles untuk verifikasi role user
-    join r in context.Roles on rm.RolesId equals r.RolesId
+    join r in context.Roles on rm.RoleId equals r.RoleId
 
     where m.IsActive
-          && ur.Username == userId
+          && ur.UserId == userId
           && r.IsActive
 
     orderby m.ParentMenuId, m.DisplayOrder
@@ -101,38 +91,30 @@ var menuRows = await (
         // One row per menu and role pairing, so a menu reached through several of the user's roles
         // appears more than once in allMenus.
         m.MenuId,
+        m.MenuCode,
         m.MenuName,
-        m.MenuURLAddress,
+        m.MenuUrl,
+        m.MenuIcon,
         m.ParentMenuId,
         m.DisplayOrder,
-        m.ProjectId,
-        ProjectName = proj.ProjectName, // Tambahkan Project Name dari tabel projections
-
-        // 🎯 Tarik string roles langsung dari rm.RolesName
-        RolesName = rm.RolesName
+        m.IsActive,
+        m.IsVisible
     }
 ).ToListAsync();
 
-            // RolesName is split on commas; for example "Admin, Viewer," becomes the roles "Admin"
-            // and "Viewer", with empty pieces dropped and spaces trimmed.
             var allMenus = menuRows
                 .Select(m => new MenuModels
                 {
                     MenuId = m.MenuId,
+                    MenuCode = m.MenuCode,
                     MenuName = m.MenuName,
-                    MenuURLAddress = m.MenuURLAddress,
+                    MenuUrl = m.MenuUrl,
+                    MenuIcon = m.MenuIcon,
                     ParentMenuId = m.ParentMenuId,
                     DisplayOrder = m.DisplayOrder,
-                    ProjectId = m.ProjectId,
-                    ProjectName = m.ProjectName, // Set ProjectName
-                    Children = new List<MenuModels>(),
-
-                    // 🎯 Parsing RolesName dari rm.RolesName ke dalam List<RoleModels> Roles
-                    Roles = string.IsNullOrEmpty(m.RolesName)
-                        ? new List<RoleModels>()
-                        : m.RolesName.Split(',', StringSplitOptions.RemoveEmptyEntries)
-                                     .Select(roleName => new RoleModels { RoleName = roleName.Trim() })
-                                     .ToList()
+                    IsActive = m.IsActive,
+                    IsVisible = m.IsVisible,
+                    Children = new List<MenuModels>()
                 })
                 .ToList();
 

@@ -50,7 +50,7 @@ namespace CreditLife.Services.Setup.Application
             return roleMenus;
         }
 
-        public async Task<(bool Success, string Message)> SaveRoleMenuMatrixAsync(int roleId, List<RoleMenuModels> matrixPermissions)
+        public async Task<(bool IsSuccess, string Message)> SaveRoleMenuMatrixAsync(int roleId, List<RoleMenuModels> matrixPermissions)
         {
             using var context = await _dbContextFactory.CreateDbContextAsync();
             using var transaction = await context.Database.BeginTransactionAsync();

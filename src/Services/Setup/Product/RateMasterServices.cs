@@ -109,7 +109,7 @@ namespace CreditLife.Services.Setup.Product
         /// New rates always start active and carry the same user and time in both the created and
         /// updated fields. Whatever the caller set there is overwritten.
         /// </summary>
-        public async Task<(bool success, string message)> CreateRateAsync(RateMasterModels model)
+        public async Task<(bool Success, string Message)> CreateRateAsync(RateMasterModels model)
         {
             var userId = await GetCurrentUserIdAsync();
 
@@ -153,7 +153,7 @@ namespace CreditLife.Services.Setup.Product
         /// Copies only the editable fields onto the tracked row. created_at and created_by stay as
         /// they were.
         /// </summary>
-        public async Task<(bool success, string message)> UpdateRateAsync(RateMasterModels model)
+        public async Task<(bool Success, string Message)> UpdateRateAsync(RateMasterModels model)
         {
             var userId = await GetCurrentUserIdAsync();
 
@@ -206,7 +206,7 @@ namespace CreditLife.Services.Setup.Product
         /// Flips is_active. Calling it twice returns the rate to its original state, and each call
         /// stamps the updater.
         /// </summary>
-        public async Task<(bool success, string message)> ToggleStatusAsync(int id)
+        public async Task<(bool Success, string Message)> ToggleStatusAsync(int id)
         {
             var userId = await GetCurrentUserIdAsync();
 

@@ -362,7 +362,7 @@ namespace CreditLife.Components.Pages.Setup.Product
         {
             // Only active rates are loaded. A rate that is toggled to inactive disappears from the
             // table after the reload, rather than showing the INACTIVE badge.
-            allRates = await RateService.GetAllRatesAsync(showInactive: false);
+            allRates = await RateService.GetAllRatesAsync(onlyActive: true);
         }
         #endregion
 

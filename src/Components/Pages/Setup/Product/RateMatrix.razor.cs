@@ -1,6 +1,5 @@
 using CreditLife.Components.Shared;
 using CreditLife.Helpers;
-using CreditLife.Models;
 using CreditLife.Models.Shared;
 using CreditLife.Models.Setup.Product;
 using CreditLife.Services.Setup.Product;
