@@ -16,6 +16,8 @@ using Serilog;
 AppContext.SetSwitch("Npgsql.EnableLegacyTimestampBehavior", true);
 
 var builder = WebApplication.CreateBuilder(args);
+// Serves the framework's and the copied libraries' files from the build output in every environment.
+builder.WebHost.UseStaticWebAssets();
 
 builder.Host.UseSerilog((context, logger) => logger.ReadFrom.Configuration(context.Configuration));
 
@@ -52,8 +54,10 @@ using (var scope = app.Services.CreateScope())
 }
 
 app.UseSerilogRequestLogging();
-app.UseStaticFiles();
+// Addresses that no page serves render the app, whose router shows the not-found page.
+app.UseStatusCodePagesWithReExecute("/creditlife/not-found", createScopeForStatusCodePages: true);
 app.UseAntiforgery();
+app.MapStaticAssets();
 app.MapRazorComponents<App>().AddInteractiveServerRenderMode();
 
 app.Run();

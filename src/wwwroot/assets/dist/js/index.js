@@ -46,3 +46,21 @@ window.downloadFile = function (fileName, contentType, base64) {
     a.remove();
     setTimeout(function () { URL.revokeObjectURL(url); }, 1000);
 };
+
+/**
+ * Calls dotNetRef.SignOutIdle() once the page has had no user activity for timeoutMs. A later
+ * call (a new layout instance) takes over the one timer.
+ */
+var idleTimer = { ref: null, timeoutMs: 0, handle: 0 };
+function restartIdleTimer() {
+    clearTimeout(idleTimer.handle);
+    idleTimer.handle = setTimeout(function () { idleTimer.ref.invokeMethodAsync('SignOutIdle'); }, idleTimer.timeoutMs);
+}
+['mousemove', 'mousedown', 'keydown', 'scroll', 'touchstart'].forEach(function (name) {
+    document.addEventListener(name, function () { if (idleTimer.ref) restartIdleTimer(); }, { passive: true });
+});
+window.startIdleTimer = function (dotNetRef, timeoutMs) {
+    idleTimer.ref = dotNetRef;
+    idleTimer.timeoutMs = timeoutMs;
+    restartIdleTimer();
+};
