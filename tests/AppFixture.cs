@@ -15,8 +15,9 @@ namespace CreditLife.Tests;
 /// </summary>
 public sealed class AppFixture : WebApplicationFactory<Program>
 {
-    public const string ConnectionString =
-        "Host=127.0.0.1;Port=5432;Database=creditlife_test;Username=creditlife;Password=creditlife";
+    /// <summary>The database is creditlife_test unless CREDITLIFE_TEST_DB names another.</summary>
+    public static readonly string ConnectionString =
+        $"Host=127.0.0.1;Port=5432;Database={Environment.GetEnvironmentVariable("CREDITLIFE_TEST_DB") ?? "creditlife_test"};Username=creditlife;Password=creditlife";
 
     public AppFixture()
     {
