@@ -2,28 +2,11 @@
 // Loaded after the Bootstrap bundle (assets/app/js/app.min.js), which defines the global `bootstrap`.
 
 /**
- * Shows or hides a Bootstrap 5 modal.
- * selector: a CSS selector such as "#userRoleModal"; a bare id ("userRoleModal") also works.
- * action: "show" or "hide" (also "toggle").
+ * Shows or hides ("show" | "hide") the Bootstrap 5 modal that the selector ("#id") matches.
  */
 window.manageModal = function (selector, action) {
-    var el = null;
-    if (selector) {
-        el = document.getElementById(String(selector).replace(/^#/, ''));
-        if (!el) {
-            try { el = document.querySelector(selector); } catch (e) { el = null; }
-        }
-    }
-    if (!el) {
-        console.warn('manageModal: no element matches', selector);
-        return;
-    }
-    var modal = bootstrap.Modal.getOrCreateInstance(el);
-    switch (String(action || 'show').toLowerCase()) {
-        case 'hide': modal.hide(); break;
-        case 'toggle': modal.toggle(); break;
-        default: modal.show(); break;
-    }
+    var modal = bootstrap.Modal.getOrCreateInstance(document.querySelector(selector));
+    if (action === 'hide') modal.hide(); else modal.show();
 };
 
 /**
