@@ -102,7 +102,7 @@ namespace CreditLife.Services.Partner
         }
 
         /// <summary>
-        /// Only the address fields and the update stamps are copied onto the stored row. cabang_id
+        /// Only the address fields, is_active and the update stamps are copied onto the stored row. cabang_id
         /// and the created stamps keep their stored values, so an address cannot be moved to
         /// another branch through this call.
         /// </summary>
@@ -133,6 +133,7 @@ namespace CreditLife.Services.Partner
                 existing.address_line1 = model.address_line1;
                 existing.address_line2 = model.address_line2;
                 existing.address_line3 = model.address_line3;
+                existing.is_active = model.is_active;
                 existing.updated_at = DateTime.Now;
                 existing.updated_by = userId;
 

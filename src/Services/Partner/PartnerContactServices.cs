@@ -126,6 +126,7 @@ namespace CreditLife.Services.Partner
                 }
 
                 // Update properties
+                existing.contact_code = model.contact_code;
                 existing.phone = model.phone;
                 existing.mobile_phone = model.mobile_phone;
                 existing.fax = model.fax;

@@ -107,6 +107,7 @@ namespace CreditLife.Services.Setup.Product
             existingData.tenor_months = model.tenor_months;
             existingData.age_entry = model.age_entry;
             existingData.rate_value = model.rate_value;
+            existingData.loading = model.loading;
 
             // Like the master update, this takes the active flag from the caller.
             existingData.is_active = model.is_active;
