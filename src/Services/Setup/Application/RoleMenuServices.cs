@@ -153,9 +153,9 @@ namespace CreditLife.Services.Setup.Application
 
                 using var context = await _dbContextFactory.CreateDbContextAsync();
 
-                // The URL is compared for equality, so a path with a query string or different
-                // form does not match.
-                var menu = await context.Set<MenuModels>().AsNoTracking().FirstOrDefaultAsync(m => m.MenuUrl == currentUrl);
+                // The URL is compared for equality, so a path with a query string does not match.
+                // Menu URLs are stored without the leading "/" the pages pass, so it is dropped.
+                var menu = await context.Set<MenuModels>().AsNoTracking().FirstOrDefaultAsync(m => m.MenuUrl == currentUrl.TrimStart('/'));
 
                 if (menu == null)
                 {

@@ -130,6 +130,7 @@ namespace CreditLife.Services.Setup.Product
             // full record; any field left at its default overwrites the stored value.
             existingData.coverage_id = model.coverage_id;
             existingData.toc_id = model.toc_id;
+            existingData.calculation_type = model.calculation_type;
             // The stored code is forced to upper case on update, so "ab1" is saved as "AB1".
             existingData.coverage_code = model.coverage_code.ToUpper();
             existingData.coverage_name = model.coverage_name;
