@@ -14,9 +14,6 @@ namespace CreditLife.Components.Shared {
         [Parameter] public string? Class { get; set; }
 
         protected override void OnInitialized() {
-            if (Parent == null) {
-                throw new InvalidOperationException($"{nameof(TableColumn<TItem>)} must be placed inside a {nameof(TableCapsule<TItem>)}.");
-            }
             Parent.AddColumn(this);
         }
     }
