@@ -47,9 +47,8 @@ foreach (var service in new[]
 
 var app = builder.Build();
 
-using (var scope = app.Services.CreateScope())
+using (var context = app.Services.GetRequiredService<IDbContextFactory<AppDbContext>>().CreateDbContext())
 {
-    using var context = scope.ServiceProvider.GetRequiredService<IDbContextFactory<AppDbContext>>().CreateDbContext();
     context.Database.Migrate();
 }
 
