@@ -151,6 +151,22 @@ public class ListScreenTests(AppFixture app)
     }
 
     [Fact]
+    public async Task UserEditKeepsEmployeeNoAndDepartment()
+    {
+        using var scope = await app.SessionAsync("ADMIN");
+        var users = Get<UserServices>(scope);
+        Assert.True((await users.CreateUserAsync(new UserModels { UserId = "EDUSER", EmployeeNo = "9", Username = "Edit user", Email = "ed@mail.example" })).Success);
+
+        var user = Assert.Single(await users.GetAllUsersAsync(), u => u.UserId == "EDUSER");
+        user.EmployeeNo = "90";
+        user.Department = "Claims";
+        Assert.True((await users.UpdateUserAsync(user)).Success);
+
+        var stored = Assert.Single(await users.GetAllUsersAsync(), u => u.UserId == "EDUSER");
+        Assert.Equal(("90", "Claims"), (stored.EmployeeNo, stored.Department));
+    }
+
+    [Fact]
     public async Task PartnerIsCreatedListedAndWhenInactiveLeavesTheDropdownList()
     {
         using var scope = await app.SessionAsync("ADMIN");

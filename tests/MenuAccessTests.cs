@@ -1,6 +1,13 @@
+using Bunit;
+using CreditLife.Components.Auth;
+using CreditLife.Models.Setup.Application;
 using CreditLife.Models.Users;
 using CreditLife.Services.Auth;
 using CreditLife.Services.Setup.Application;
+using CreditLife.Services.Users;
+using Microsoft.AspNetCore.Authorization;
+using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace CreditLife.Tests;
@@ -38,6 +45,27 @@ public class MenuAccessTests(AppFixture app)
     }
 
     [Fact]
+    public async Task UserWithTwoRolesGetsEachMenuOnce()
+    {
+        using (var scope = await app.SessionAsync("ADMIN"))
+        {
+            Assert.True((await scope.ServiceProvider.GetRequiredService<UserServices>()
+                .CreateUserAsync(new UserModels { UserId = "TWOROLES", EmployeeNo = "4", Username = "Two Roles", Email = "t@mail.example" })).Success);
+            Assert.True((await scope.ServiceProvider.GetRequiredService<UserRoleServices>()
+                .SaveUserRolesAsync("TWOROLES", [new UserRoleModels { RoleId = 2 }, new UserRoleModels { RoleId = 3 }])).Success);
+        }
+        using var session = await app.SessionAsync("TWOROLES");
+
+        var tree = await session.ServiceProvider.GetRequiredService<MenuServices>().GetDynamicMenuTreeAsync();
+
+        IEnumerable<MenuModels> All(IEnumerable<MenuModels> menus) => menus.SelectMany(m => All(m.Children).Prepend(m));
+        var codes = All(tree).Select(m => m.MenuCode).ToList();
+        Assert.Single(codes, "DSH");
+        Assert.Single(codes, "DSH_EXE");
+        Assert.Equal(codes.Distinct().Count(), codes.Count);
+    }
+
+    [Fact]
     public async Task UrlAccessFollowsTheUsersRoleMenus()
     {
         using var admin = await app.SessionAsync("ADMIN");
@@ -46,5 +74,28 @@ public class MenuAccessTests(AppFixture app)
         Assert.True(await admin.ServiceProvider.GetRequiredService<CustomAuthenticationStateProvider>().HasAccessToUrlAsync("creditlife/partner/master"));
         Assert.False(await operations.ServiceProvider.GetRequiredService<CustomAuthenticationStateProvider>().HasAccessToUrlAsync("creditlife/partner/master"));
         Assert.True(await operations.ServiceProvider.GetRequiredService<CustomAuthenticationStateProvider>().HasAccessToUrlAsync("creditlife/dashboard/executive"));
+    }
+
+    [Fact]
+    public async Task GuardShowsAccessDeniedForAPageOutsideTheRoleMenusAndThePageInside()
+    {
+        using var session = await app.SessionAsync("DSNP001");
+        using var ctx = new BunitContext();
+        ctx.JSInterop.Mode = JSRuntimeMode.Loose;
+        ctx.Services.AddFallbackServiceProvider(session.ServiceProvider);
+        // bUnit's own placeholders stand in for these until the app's are given.
+        foreach (var type in new[] { typeof(AuthenticationStateProvider), typeof(IAuthorizationService), typeof(IAuthorizationPolicyProvider) })
+            ctx.Services.AddSingleton(type, session.ServiceProvider.GetRequiredService(type));
+
+        string Open(string address, string expected)
+        {
+            ctx.Services.GetRequiredService<NavigationManager>().NavigateTo(address);
+            var cut = ctx.Render<CascadingAuthenticationState>(ps => ps.AddChildContent<AuthGuard>(g => g.AddChildContent("<p>the page</p>")));
+            cut.WaitForAssertion(() => Assert.Contains(expected, cut.Markup));
+            return cut.Markup;
+        }
+
+        Assert.DoesNotContain("the page", Open("/creditlife/setup/app/role?tab=1", "Akses Ditolak"));
+        Assert.DoesNotContain("Akses Ditolak", Open("/creditlife/dashboard/executive", "the page"));
     }
 }

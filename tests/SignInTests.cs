@@ -54,6 +54,24 @@ public class SignInTests(AppFixture app)
     }
 
     [Fact]
+    public async Task WithNoPolicyRowWrongPasswordsCountDownFromTheDefaultLimitThenLock()
+    {
+        using (var db = app.Db())
+        {
+            db.passwordConfigModels.RemoveRange(db.passwordConfigModels);
+            db.Users.Add(new UserModels { UserId = "NOPOLICY", EmployeeNo = "3", Username = "No Policy", Email = "p@mail.example",
+                Password = BCrypt.Net.BCrypt.HashPassword("nopolicy@Quatedor!") });
+            await db.SaveChangesAsync();
+        }
+
+        var messages = new List<string>();
+        for (var attempt = 0; attempt < 5; attempt++) messages.Add((await LoginAsync("NOPOLICY", "wrong")).Message);
+
+        Assert.Contains("Sisa percobaan: 4x", messages[0]);
+        Assert.Contains("gagal login 5 kali", messages[4]);
+    }
+
+    [Fact]
     public async Task InactiveAccountIsRefused()
     {
         using (var db = app.Db())

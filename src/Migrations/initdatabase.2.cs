@@ -1891,6 +1891,22 @@ namespace CreditLife.Migrations
                         },
                         new
                         {
+                            MenuId = 1403,
+                            CreatedAt = new DateTime(2026, 7, 10, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            CreatedBy = "SYSTEM",
+                            DisplayOrder = 3,
+                            IsActive = true,
+                            IsVisible = true,
+                            MenuCode = "SEC_PWD",
+                            MenuIcon = "fas fa-lock",
+                            MenuName = "Password Policy",
+                            MenuUrl = "creditlife/security/password-management",
+                            ParentMenuId = 1400,
+                            UpdatedAt = new DateTime(2026, 7, 10, 0, 0, 0, 0, DateTimeKind.Unspecified),
+                            UpdatedBy = "SYSTEM"
+                        },
+                        new
+                        {
                             MenuId = 1500,
                             CreatedAt = new DateTime(2026, 7, 10, 0, 0, 0, 0, DateTimeKind.Unspecified),
                             CreatedBy = "SYSTEM",
@@ -4749,6 +4765,28 @@ namespace CreditLife.Migrations
                             RoleId = 3,
                             Update = true,
                             UpdatedAt = new DateTime(2026, 7, 13, 21, 4, 2, 0, DateTimeKind.Unspecified),
+                            UpdatedBy = "system_user",
+                            Upload = true,
+                            View = true
+                        },
+                        new
+                        {
+                            RoleMenuId = 127,
+                            Approve = true,
+                            Create = true,
+                            CreatedAt = new DateTime(2026, 7, 13, 10, 48, 55, 0, DateTimeKind.Unspecified),
+                            CreatedBy = "system_user",
+                            Delete = true,
+                            Download = true,
+                            Export = true,
+                            Import = true,
+                            IsActive = true,
+                            MenuId = 1403,
+                            Print = true,
+                            Reject = true,
+                            RoleId = 1,
+                            Update = true,
+                            UpdatedAt = new DateTime(2026, 7, 13, 19, 41, 52, 0, DateTimeKind.Unspecified),
                             UpdatedBy = "system_user",
                             Upload = true,
                             View = true

@@ -263,12 +263,12 @@ namespace CreditLife.Components.Auth
                 }
                 else
                 {
-                    // result.Message from the service is shown as the dialog text. The page must
-                    // load the global Swal object for this call.
+                    // result.Message from the service is shown as the dialog's HTML, so its <br>
+                    // breaks the line. The page must load the global Swal object for this call.
                     await JS.InvokeVoidAsync("Swal.fire", new
                     {
                         title = "Otentikasi Gagal",
-                        text = result.Message,
+                        html = result.Message,
                         icon = "error",
                         confirmButtonColor = "#4f46e5"
                     });

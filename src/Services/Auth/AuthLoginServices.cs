@@ -41,7 +41,7 @@ namespace CreditLife.Services.Auth
                 await using var context = await _dbContextFactory.CreateDbContextAsync();
 
                 var appUser = await context.Users.FirstOrDefaultAsync(u => u.UserId.ToLower() == model.Username.ToLower());
-                var passwordConfig = await context.passwordConfigModels.FirstOrDefaultAsync();
+                var passwordConfig = await context.passwordConfigModels.FirstOrDefaultAsync(pc => pc.IsActive) ?? new PasswordConfigModels();
                 
                 // 3. Validasi keberadaan user di database
                 if (appUser == null)

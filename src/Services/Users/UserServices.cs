@@ -102,8 +102,10 @@ namespace CreditLife.Services.Users
                 return (false, "Data user tidak ditemukan.");
             }
 
+            existing.EmployeeNo = user.EmployeeNo;
             existing.Username = user.Username;
             existing.Email = user.Email;
+            existing.Department = user.Department;
             existing.IsActive = user.IsActive;
             existing.IsLockedOut = user.IsLockedOut;
             existing.FailedLoginAttempts = user.FailedLoginAttempts;

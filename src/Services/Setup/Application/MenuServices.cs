@@ -88,8 +88,8 @@ var menuRows = await (
 
     select new
     {
-        // One row per menu and role pairing, so a menu reached through several of the user's roles
-        // appears more than once in allMenus.
+        // One row per menu and role pairing; a menu reached through several of the user's roles
+        // is taken once (Distinct below).
         m.MenuId,
         m.MenuCode,
         m.MenuName,
@@ -103,6 +103,7 @@ var menuRows = await (
 ).ToListAsync();
 
             var allMenus = menuRows
+                .Distinct()
                 .Select(m => new MenuModels
                 {
                     MenuId = m.MenuId,
