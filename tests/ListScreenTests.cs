@@ -57,6 +57,7 @@ public class ListScreenTests(AppFixture app)
         var stored = await coverages.GetCoverageByIdAsync(coverage.coverage_id);
         Assert.Equal(("Edited", "Reducing"), (stored.coverage_name, stored.calculation_type));
         Assert.False(duplicate.Success);
+        Assert.Contains("Tipe of Cover (TOC) wajib dipilih.", Errors(new CoverageModels { coverage_code = "NO_TOC", coverage_name = "No cover" }));
     }
 
     [Fact]

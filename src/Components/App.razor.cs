@@ -20,7 +20,7 @@ public class App : ComponentBase
 		builder.OpenElement(5, "head");
 		// The base href of "/" makes every relative stylesheet, script and icon path below resolve
 		// from the site root whatever the current page address is.
-		builder.AddMarkupContent(6, "<meta charset=\"utf-8\">\r\n    <meta name=\"viewport\" content=\"width=device-width, initial-scale=1.0\">\r\n    <link rel=\"icon\" type=\"image/ico\" href=\"quatedor.ico\">\r\n    <base href=\"/\">\r\n    <link rel=\"stylesheet\" href=\"CreditLife.styles.css\">\r\n    <link rel=\"stylesheet\" href=\"assets/app/css/app.css\">\r\n    <link rel=\"stylesheet\" href=\"assets/icons/css/all.min.css\">\r\n    <link rel=\"stylesheet\" href=\"assets/library/css/animated.css\">\r\n    <link rel=\"stylesheet\" href=\"assets/library/css/alert.css\">\r\n    ");
+		builder.AddMarkupContent(6, "<meta charset=\"utf-8\">\r\n    <meta name=\"viewport\" content=\"width=device-width, initial-scale=1.0\">\r\n    <link rel=\"icon\" type=\"image/ico\" href=\"quatedor.ico\">\r\n    <base href=\"/\">\r\n    <link rel=\"stylesheet\" href=\"assets/app/css/app.css\">\r\n    <link rel=\"stylesheet\" href=\"assets/icons/css/all.min.css\">\r\n    <link rel=\"stylesheet\" href=\"assets/library/css/animated.css\">\r\n    <link rel=\"stylesheet\" href=\"assets/library/css/alert.css\">\r\n    ");
 		// HeadOutlet runs interactively, with prerendering off, so page titles and head content
 		// set by routed pages reach the head after the circuit starts.
 		builder.OpenComponent<HeadOutlet>(7);

@@ -259,12 +259,12 @@ namespace CreditLife.Components.Pages.Partner
             builder.AddAttribute(20, "class", "form-check");
             builder.OpenComponent<InputCheckbox>(21);
             builder.AddComponentParameter(22, "class", "form-check-input");
-            builder.AddComponentParameter(23, "id", "isActive");
+            builder.AddComponentParameter(23, "id", "contactIsActive");
             builder.AddComponentParameter(24, "Value", currentContact.is_active);
             builder.AddComponentParameter(25, "ValueChanged", EventCallback.Factory.Create<bool>(this, v => currentContact.is_active = v));
             builder.AddComponentParameter(26, "ValueExpression", (Expression<Func<bool>>)(() => currentContact.is_active));
             builder.CloseComponent();
-            builder.AddMarkupContent(27, "\n<label class=\"form-check-label\" for=\"isActive\">Is Active?</label>");
+            builder.AddMarkupContent(27, "\n<label class=\"form-check-label\" for=\"contactIsActive\">Is Active?</label>");
             builder.CloseElement();
 
             builder.CloseElement();

@@ -26,10 +26,11 @@ namespace CreditLife.Models.Setup.Product
         public string coverage_name { get; set; } = string.Empty;
 
         /// <summary>
-        /// Required has no effect on a non-nullable int, so an unset toc_id saves as 0 instead of
-        /// failing validation.
+        /// Required has no effect on a non-nullable int, so the range from 1 refuses the unset 0
+        /// (the form's placeholder) with the same message.
         /// </summary>
         [Required(ErrorMessage = "Tipe of Cover (TOC) wajib dipilih.")]
+        [Range(1, int.MaxValue, ErrorMessage = "Tipe of Cover (TOC) wajib dipilih.")]
         [Column("toc_id")]
         public int toc_id { get; set; }
 
