@@ -1,7 +1,9 @@
 using System.ComponentModel.DataAnnotations;
+using Bunit;
 using CreditLife.Models.Partner;
 using CreditLife.Models.Setup.Application;
 using CreditLife.Models.Setup.Product;
+using CreditLife.Components.Pages.SecurityControl;
 using CreditLife.Models.Users;
 using CreditLife.Services.Partner;
 using CreditLife.Services.Setup.Application;
@@ -165,6 +167,33 @@ public class ListScreenTests(AppFixture app)
 
         var stored = Assert.Single(await users.GetAllUsersAsync(), u => u.UserId == "EDUSER");
         Assert.Equal(("90", "Claims"), (stored.EmployeeNo, stored.Department));
+    }
+
+    [Fact]
+    public async Task UserBulkDeleteRemovesTheSelectionAndReportsAUserAlreadyRemoved()
+    {
+        using (var db = app.Db())
+        {
+            db.Users.AddRange(new UserModels { UserId = "BULK1", EmployeeNo = "11", Username = "Bulk one", Email = "b1@mail.example" },
+                new UserModels { UserId = "BULK2", EmployeeNo = "12", Username = "Bulk two", Email = "b2@mail.example" });
+            await db.SaveChangesAsync();
+        }
+        using var session = await app.SessionAsync("ADMIN");
+        using var page = new PageHarness(session);
+        var cut = page.Open<UserManagement>("/creditlife/security/user-management");
+        cut.WaitForAssertion(() => Assert.Contains("BULK2", cut.Find("tbody").TextContent));
+        cut.Find("input[type=text]").Input("Bulk");
+        cut.Find("thead input[type=checkbox]").Change(true);
+        using (var db = app.Db())
+        {
+            db.Users.Remove(db.Users.Single(u => u.UserId == "BULK2"));
+            await db.SaveChangesAsync();
+        }
+
+        await cut.FindAll("button").Single(b => b.TextContent.Contains("Hapus (2)")).ClickAsync(new());
+
+        Assert.Contains("error: Gagal: Data user tidak ditemukan.", page.Dialogs);
+        Assert.DoesNotContain(await Get<UserServices>(session).GetAllUsersAsync(), u => u.UserId == "BULK1");
     }
 
     [Fact]

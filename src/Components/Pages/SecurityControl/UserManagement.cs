@@ -623,14 +623,17 @@ namespace CreditLife.Components.Pages.SecurityControl
             if (confirm)
             {
                 // Deletes run one at a time. The list is reloaded if at least one delete
-                // succeeded, so rows that were removed disappear even when others failed.
+                // succeeded, so rows that were removed disappear even when others failed; each
+                // failure's message is shown.
                 bool anySuccess = false;
+                var errors = new List<string>();
                 // Iterates over a copy because each await can let OnSelectionChanged swap in a new
                 // selectedUsers list while the loop is still running.
                 foreach (var user in selectedUsers.ToList())
                 {
                     var result = await UserService.DeleteUserAsync(user.UserId);
                     if (result.Item1) anySuccess = true;
+                    else errors.Add(result.Item2);
                 }
 
                 if (anySuccess)
@@ -639,8 +642,12 @@ namespace CreditLife.Components.Pages.SecurityControl
                     // match the rows of the fresh list.
                     selectedUsers.Clear();
                     await LoadDataAsync();
-                    await UI.ShowSuccessAsync("Deleted!", "Selected users removed successfully.");
                 }
+
+                if (errors.Count == 0)
+                    await UI.ShowSuccessAsync("Deleted!", "Selected users removed successfully.");
+                else
+                    await UI.ShowErrorAsync("Gagal", string.Join("; ", errors));
             }
         }
 
