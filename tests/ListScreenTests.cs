@@ -154,6 +154,32 @@ public class ListScreenTests(AppFixture app)
     }
 
     [Fact]
+    public async Task UserWithTwoRolesGetsThePageRightsOfBothAndTheGrantsRecordWhoSavedThem()
+    {
+        int viewRole, updateRole;
+        using (var scope = await app.SessionAsync("ADMIN"))
+        {
+            var roles = Get<RoleServices>(scope);
+            Assert.True((await roles.CreateRoleAsync(new RoleModels { RoleCode = "LS_VIEW", RoleName = "Views" })).Success);
+            Assert.True((await roles.CreateRoleAsync(new RoleModels { RoleCode = "LS_UPDATE", RoleName = "Updates" })).Success);
+            var all = await roles.GetAllRolesAsync();
+            (viewRole, updateRole) = (all.Single(r => r.RoleCode == "LS_VIEW").RoleId, all.Single(r => r.RoleCode == "LS_UPDATE").RoleId);
+            // Menu 301 is Master Partner.
+            Assert.True((await Get<RoleMenuServices>(scope).SaveRoleMenuMatrixAsync(viewRole, [new RoleMenuModels { MenuId = 301, View = true }])).IsSuccess);
+            Assert.True((await Get<RoleMenuServices>(scope).SaveRoleMenuMatrixAsync(updateRole, [new RoleMenuModels { MenuId = 301, Update = true }])).IsSuccess);
+            Assert.True((await Get<UserServices>(scope).CreateUserAsync(new UserModels { UserId = "LSTWO", EmployeeNo = "13", Username = "Two rights", Email = "two@mail.example" })).Success);
+            Assert.True((await Get<UserRoleServices>(scope).SaveUserRolesAsync("LSTWO", [new UserRoleModels { RoleId = viewRole }, new UserRoleModels { RoleId = updateRole }])).Success);
+        }
+
+        using var session = await app.SessionAsync("LSTWO");
+        var permission = await Get<RoleMenuServices>(session).GetMenuPermissionsByUrlAsync("/creditlife/partner/master");
+
+        Assert.Equal((true, true, false), (permission!.View, permission.Update, permission.Delete));
+        Assert.Equal("ADMIN", Assert.Single(await Get<RoleMenuServices>(session).GetRoleMenusByRoleIdAsync(viewRole)).CreatedBy);
+        Assert.All(await Get<UserRoleServices>(session).GetRolesByUserIdAsync("LSTWO"), r => Assert.Equal("ADMIN", r.CreatedBy));
+    }
+
+    [Fact]
     public async Task UserEditKeepsEmployeeNoAndDepartment()
     {
         using var scope = await app.SessionAsync("ADMIN");
@@ -226,5 +252,23 @@ public class ListScreenTests(AppFixture app)
         var stored = await policies.GetActiveConfigAsync();
         Assert.Equal((12, 3), (stored.MinLength, stored.MaxFailedLoginAttempts));
         Assert.Contains("Batas percobaan login gagal antara 1 hingga 10.", Errors(new PasswordConfigModels { MaxFailedLoginAttempts = 0 }));
+    }
+
+    [Fact]
+    public async Task PasswordPolicyPageSavesUnderTheSignedInUser()
+    {
+        using var session = await app.SessionAsync("ADMIN");
+        var policies = Get<PasswordConfigServices>(session);
+        var policy = await policies.GetActiveConfigAsync();
+        // SignInTests counts down from 3 on whichever policy row sign-in reads.
+        policy.MaxFailedLoginAttempts = 3;
+        Assert.True((await policies.SaveOrUpdateConfigAsync(policy, "SETUP")).Success);
+        using var page = new PageHarness(session);
+        var cut = page.Open<PasswordConfiguration>("/creditlife/security/password-management");
+        cut.WaitForAssertion(() => cut.Find("button[type=submit]"));
+
+        await cut.Find("form").SubmitAsync();
+
+        Assert.Equal("ADMIN", (await policies.GetActiveConfigAsync()).UpdatedBy);
     }
 }

@@ -74,6 +74,10 @@ public class MenuAccessTests(AppFixture app)
         Assert.True(await admin.ServiceProvider.GetRequiredService<CustomAuthenticationStateProvider>().HasAccessToUrlAsync("creditlife/partner/master"));
         Assert.False(await operations.ServiceProvider.GetRequiredService<CustomAuthenticationStateProvider>().HasAccessToUrlAsync("creditlife/partner/master"));
         Assert.True(await operations.ServiceProvider.GetRequiredService<CustomAuthenticationStateProvider>().HasAccessToUrlAsync("creditlife/dashboard/executive"));
+        // A detail page below a granted menu opens; a part of a granted address, or none, does not.
+        Assert.True(await admin.ServiceProvider.GetRequiredService<CustomAuthenticationStateProvider>().HasAccessToUrlAsync("creditlife/partner/master/ptn_x"));
+        Assert.False(await operations.ServiceProvider.GetRequiredService<CustomAuthenticationStateProvider>().HasAccessToUrlAsync("creditlife/dashboard"));
+        Assert.False(await operations.ServiceProvider.GetRequiredService<CustomAuthenticationStateProvider>().HasAccessToUrlAsync(""));
     }
 
     [Fact]

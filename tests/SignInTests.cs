@@ -72,6 +72,22 @@ public class SignInTests(AppFixture app)
     }
 
     [Fact]
+    public async Task AccountWithoutPasswordCountsAWrongPassword()
+    {
+        using (var db = app.Db())
+        {
+            db.Users.Add(new UserModels { UserId = "NOPASS", EmployeeNo = "5", Username = "No Password", Email = "np@mail.example" });
+            await db.SaveChangesAsync();
+        }
+
+        var result = await LoginAsync("NOPASS", "anything");
+
+        Assert.Contains("Password yang Anda masukkan salah.", result.Message);
+        using var check = app.Db();
+        Assert.Equal(1, check.Users.Single(u => u.UserId == "NOPASS").FailedLoginAttempts);
+    }
+
+    [Fact]
     public async Task InactiveAccountIsRefused()
     {
         using (var db = app.Db())

@@ -65,7 +65,7 @@ namespace CreditLife.Services.Auth
                 }
 
                 // 6. Verifikasi kecocokan Password
-                bool isPasswordValid = BCrypt.Net.BCrypt.Verify(model.Password, appUser.Password);
+                bool isPasswordValid = appUser.Password != null && BCrypt.Net.BCrypt.Verify(model.Password, appUser.Password);
                 
                 if (!isPasswordValid)
                 {

@@ -103,10 +103,11 @@ namespace CreditLife.Services.Auth
                                               && !string.IsNullOrEmpty(m.MenuUrl)
                                            select m.MenuUrl).ToListAsync();
 
+            // The path is a menu's address or a page below it, such as a detail page of a list.
             return assignedMenuNames.Any(url =>
             {
                 var menuUrl = url.ToLower().Trim('/');
-                return menuUrl.Contains(relativePath) || relativePath.Contains(menuUrl);
+                return relativePath == menuUrl || relativePath.StartsWith(menuUrl + "/");
             });
         }
     }

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using CreditLife.Data;
+using CreditLife.Services.Auth;
 using CreditLife.Models.Users;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Logging;
@@ -16,11 +17,13 @@ namespace CreditLife.Services.Users
     {
         private readonly IDbContextFactory<AppDbContext> _dbContextFactory;
         private readonly ILogger<UserRoleServices> _logger;
+        private readonly CurrentUserService _currentUserService;
 
-        public UserRoleServices(IDbContextFactory<AppDbContext> dbContextFactory, ILogger<UserRoleServices> logger)
+        public UserRoleServices(IDbContextFactory<AppDbContext> dbContextFactory, ILogger<UserRoleServices> logger, CurrentUserService currentUserService)
         {
             _dbContextFactory = dbContextFactory;
             _logger = logger;
+            _currentUserService = currentUserService;
         }
 
         /// <summary>
@@ -61,7 +64,7 @@ namespace CreditLife.Services.Users
                 // 2. Insert list role checklist baru
                 if (selectedRoles != null && selectedRoles.Any())
                 {
-                    var performer = "system_user";
+                    var performer = await _currentUserService.GetCurrentUserIdAsync() ?? "system_user";
                     // One timestamp is taken so all inserted rows carry identical audit dates.
                     var now = System.DateTime.Now;
 

@@ -10,15 +10,18 @@ namespace CreditLife.Services.Users
         private readonly IDbContextFactory<AppDbContext> _dbContextFactory;
         private readonly CurrentUserService _currentUserService;
         private readonly ILogger<UserServices> _logger;
+        private readonly IConfiguration _configuration;
 
         public UserServices(
             IDbContextFactory<AppDbContext> dbContextFactory,
             CurrentUserService currentUserService,
-            ILogger<UserServices> logger)
+            ILogger<UserServices> logger,
+            IConfiguration configuration)
         {
             _dbContextFactory = dbContextFactory;
             _currentUserService = currentUserService;
             _logger = logger;
+            _configuration = configuration;
         }
 
         public async Task<List<UserModels>> GetAllUsersAsync()
@@ -64,7 +67,7 @@ namespace CreditLife.Services.Users
 
             if (string.IsNullOrWhiteSpace(user.Password))
             {
-                var defaultPwd = user.UserId.ToLower() + "@Quatedor!";
+                var defaultPwd = user.UserId.ToLower() + _configuration["DefaultPasswordSuffix"];
                 user.Password = BCrypt.Net.BCrypt.HashPassword(defaultPwd);
             }
             else

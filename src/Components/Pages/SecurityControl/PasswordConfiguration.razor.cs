@@ -1,4 +1,5 @@
 using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Components.Authorization;
 using CreditLife.Services.Users;
 using CreditLife.Models.Users;
 
@@ -8,6 +9,7 @@ namespace CreditLife.Components.Pages.SecurityControl
     {
         [Inject] private CreditLife.Services.Setup.Application.RoleMenuServices roleMenuServices { get; set; } = default!;
         [Inject] private NavigationManager NavigationManager { get; set; } = default!;
+        [Inject] private AuthenticationStateProvider AuthStateProvider { get; set; } = default!;
 
 
         private bool isLoading = true;
@@ -24,6 +26,9 @@ namespace CreditLife.Components.Pages.SecurityControl
 
         protected override async Task OnInitializedAsync()
         {
+            // Saves are recorded under the signed-in user.
+            var authState = await AuthStateProvider.GetAuthenticationStateAsync();
+            currentUser = authState.User.FindFirst(System.Security.Claims.ClaimTypes.NameIdentifier)?.Value ?? currentUser;
             await LoadDataAsync();
         }
 

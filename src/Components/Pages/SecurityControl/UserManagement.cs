@@ -574,6 +574,7 @@ namespace CreditLife.Components.Pages.SecurityControl
             {
                 // This edits the list item directly instead of a copy, because the item itself is
                 // what gets sent to UpdateUserAsync.
+                var failedAttempts = user.FailedLoginAttempts;
                 user.IsLockedOut = false;
                 user.FailedLoginAttempts = 0;
 
@@ -587,9 +588,10 @@ namespace CreditLife.Components.Pages.SecurityControl
                 else
                 {
                     // The unlock changed the row object from allUsers in place, so the lock flag
-                    // is set back when the save fails. Without this, the row would show as
-                    // unlocked while it is still locked on the server.
+                    // and the failed-login count are set back when the save fails. Without this,
+                    // the row would show as unlocked while it is still locked on the server.
                     user.IsLockedOut = true;
+                    user.FailedLoginAttempts = failedAttempts;
                     await UI.ShowErrorAsync("Gagal", result.Item2);
                 }
             }

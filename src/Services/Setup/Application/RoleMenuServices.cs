@@ -61,7 +61,7 @@ namespace CreditLife.Services.Setup.Application
                     .Where(rm => rm.RoleId == roleId)
                     .ToListAsync();
 
-                string user = "system_user";
+                string user = await GetCurrentUserIdAsync() ?? "system_user";
                 DateTime now = DateTime.Now;
 
                 // Menus missing from matrixPermissions keep their stored rows unchanged; only
@@ -164,14 +164,24 @@ namespace CreditLife.Services.Setup.Application
                 }
 
                 // Cek permission berbasis Role & Menu
-                var permission = await context.RoleMenus.AsNoTracking()
+                var permissions = await context.RoleMenus.AsNoTracking()
                     .Join(context.UserRoles,
                         rm => rm.RoleId,
                         ur => ur.RoleId,
                         (rm, ur) => new { rm, ur })
                     .Where(x => x.ur.UserId == userId && x.rm.MenuId == menu.MenuId && x.rm.IsActive)
                     .Select(x => x.rm)
-                    .FirstOrDefaultAsync();
+                    .ToListAsync();
+
+                // A menu granted through several of the user's roles gets every right any of
+                // those roles gives.
+                var permission = permissions.FirstOrDefault();
+                foreach (var rm in permissions.Skip(1))
+                {
+                    permission!.View |= rm.View; permission.Create |= rm.Create; permission.Update |= rm.Update; permission.Delete |= rm.Delete;
+                    permission.Approve |= rm.Approve; permission.Reject |= rm.Reject; permission.Import |= rm.Import; permission.Export |= rm.Export;
+                    permission.Print |= rm.Print; permission.Download |= rm.Download; permission.Upload |= rm.Upload;
+                }
 
                 if (permission == null)
                 {

@@ -255,16 +255,20 @@ namespace CreditLife.Components.Pages.Setup.Application
 
             if (result.IsConfirmed)
             {
-                // Deletes run one at a time in selection order, and each result is ignored; the
-                // selection and reload happen even if some deletes fail.
+                // Deletes run one at a time in selection order; the selection and reload happen
+                // even if some deletes fail, and the failures are counted and shown.
+                int failed = 0;
                 foreach(var id in selectedMenuId){
-                    await MenuService.DeleteMenuAsync(id);
+                    if (!await MenuService.DeleteMenuAsync(id)) failed++;
                 }
                 // Cleared only after the loop, because the loop is still enumerating
                 // selectedMenuId.
                 selectedMenuId = new();
                 await LoadDataAsync();
-                await JS.InvokeVoidAsync("Swal.fire", new { icon = "success", title = "Deleted!", showConfirmButton = false, timer = 1500 });
+                if (failed == 0)
+                    await JS.InvokeVoidAsync("Swal.fire", new { icon = "success", title = "Deleted!", showConfirmButton = false, timer = 1500 });
+                else
+                    await JS.InvokeVoidAsync("Swal.fire", new { icon = "error", title = "Gagal", text = $"{failed} menu gagal dihapus." });
                 MenuState.NotifyStateChanged(); // Trigger menu reload globally!
             }
         }
@@ -305,6 +309,8 @@ namespace CreditLife.Components.Pages.Setup.Application
             // An empty result would give zero pages; keeping at least one lets the pager show page
             // 1 and ChangePage accept it.
             if (totalPages == 0) totalPages = 1;
+            // A reload with fewer roots (after a delete) keeps the page within the new count.
+            if (currentPage > totalPages) currentPage = totalPages;
 
             UpdatePaginatedList();
         }

@@ -120,11 +120,15 @@ public partial class Role : ComponentBase
         var confirm = await this.UI.ConfirmAsync("Hapus Massal", $"Hapus {selectedRoles.Count} data?", "Ya, Lanjutkan", true);
         if (confirm)
         {
-            // Deletes run one at a time and their results are ignored, so the success message
-            // appears even if some fail.
-            foreach (var item in selectedRoles) await RoleService.DeleteRoleAsync(item.RoleId);
+            // Deletes run one at a time; the failures are counted and shown instead of the
+            // success message.
+            int failed = 0;
+            foreach (var item in selectedRoles) if (!await RoleService.DeleteRoleAsync(item.RoleId)) failed++;
             await this.LoadDataAsync();
-            await this.UI.ShowSuccessAsync("Berhasil", "Data berhasil diproses.");
+            if (failed == 0)
+                await this.UI.ShowSuccessAsync("Berhasil", "Data berhasil diproses.");
+            else
+                await this.UI.ShowErrorAsync("Gagal", $"{failed} data gagal dihapus.");
         }
     }
 
