@@ -209,6 +209,7 @@ public class ListScreenTests(AppFixture app)
         var cut = page.Open<UserManagement>("/creditlife/security/user-management");
         cut.WaitForAssertion(() => Assert.Contains("BULK2", cut.Find("tbody").TextContent));
         cut.Find("input[type=text]").Input("Bulk");
+        cut.WaitForAssertion(() => Assert.DoesNotContain("DSNP137", cut.Find("tbody").TextContent));
         cut.Find("thead input[type=checkbox]").Change(true);
         using (var db = app.Db())
         {
@@ -216,6 +217,7 @@ public class ListScreenTests(AppFixture app)
             await db.SaveChangesAsync();
         }
 
+        cut.WaitForAssertion(() => cut.FindAll("button").Single(b => b.TextContent.Contains("Hapus (2)")));
         await cut.FindAll("button").Single(b => b.TextContent.Contains("Hapus (2)")).ClickAsync(new());
 
         Assert.Contains("error: Gagal: Data user tidak ditemukan.", page.Dialogs);
