@@ -17,8 +17,8 @@ namespace CreditLife.Components.Shared
 {
     /// <summary>
     /// Generic upload dialog. Each TItem needs a public parameterless constructor, because rows are
-    /// built with Activator.CreateInstance. If it has none, parsing throws and the dialog returns
-    /// to the drop zone.
+    /// built with Activator.CreateInstance. If it has none, parsing throws and the dialog shows an
+    /// error and returns to the drop zone.
     /// </summary>
     public class ExcelUploadModal<TItem> : ComponentBase, IDisposable
     {
@@ -144,7 +144,8 @@ namespace CreditLife.Components.Shared
 
                 builder.OpenComponent<InputFile>(8);
                 builder.AddComponentParameter(9, "OnChange", EventCallback.Factory.Create<InputFileChangeEventArgs>(this, HandleFileChange));
-                builder.AddComponentParameter(10, "accept", ".xls,.xlsx");
+                // ClosedXML reads only Open XML workbooks, so legacy .xls files are not offered.
+                builder.AddComponentParameter(10, "accept", ".xlsx");
                 builder.AddComponentParameter(11, "class", "d-none");
                 builder.CloseComponent();
 
@@ -209,6 +210,11 @@ namespace CreditLife.Components.Shared
                 else
                 {
                     cell.AddMarkupContent(1, "<span class=\"badge bg-danger bg-opacity-10 text-danger rounded-pill\"><i class=\"fas fa-exclamation-circle me-1\"></i> Error</span>");
+                    // Cells that could not be converted, named by their header.
+                    cell.OpenElement(2, "small");
+                    cell.AddAttribute(3, "class", "d-block text-danger");
+                    cell.AddContent(4, context.ErrorMessage);
+                    cell.CloseElement();
                 }
             };
 
@@ -274,7 +280,7 @@ namespace CreditLife.Components.Shared
             try
             {
                 // 1. Baca stream dengan aman
-                var fileStream = file.OpenReadStream(maxAllowedSize: 10 * 1024 * 1024); // 10MB
+                using var fileStream = file.OpenReadStream(maxAllowedSize: 10 * 1024 * 1024); // 10MB
                 await fileStream.CopyToAsync(ms);
                 // Rewind so the workbook reads the copied bytes from the start.
                 ms.Position = 0;
@@ -282,6 +288,7 @@ namespace CreditLife.Components.Shared
             catch (Exception ex)
             {
                 Console.WriteLine("Error reading file stream: " + ex.Message);
+                await UI.ShowErrorAsync("Gagal Upload", "Terjadi kesalahan: " + ex.Message);
                 return;
             }
 
@@ -306,8 +313,9 @@ namespace CreditLife.Components.Shared
                 // Catch error parsing, tapi jangan biarkan modal crash
                 Console.WriteLine("Error parsing excel: " + ex.Message);
                 // Records still holds the previous list when parsing throws, so clearing it sends
-                // the dialog back to the drop zone.
+                // the dialog back to the drop zone once the error is closed.
                 Records.Clear();
+                await UI.ShowErrorAsync("Gagal Upload", "File tidak dapat dibaca: " + ex.Message);
             }
             finally
             {
@@ -357,23 +365,26 @@ namespace CreditLife.Components.Shared
                 if (!row.CellsUsed().Any()) continue;
 
                 var dataItem = Activator.CreateInstance<TItem>();
+                var errors = new List<string>();
                 foreach (var map in mapping)
                 {
                     var cellValue = row.Cell(map.Key).GetString()?.Trim();
-                    // An empty cell leaves the property at its default value.
-                    if (!string.IsNullOrEmpty(cellValue)) SetPropertyValue(dataItem, map.Value, cellValue);
+                    // An empty cell leaves the property at its default value; a cell that cannot
+                    // convert makes the row invalid.
+                    if (!string.IsNullOrEmpty(cellValue) && !SetPropertyValue(dataItem, map.Value, cellValue))
+                        errors.Add(headerRow.Cell(map.Key).GetString().Trim() + ": " + cellValue);
                 }
 
-                // The validator sees the item after every mapped cell is applied. Failed
-                // conversions have already left defaults in place.
-                bool isValid = Validator(dataItem);
-                results.Add(new ExcelRecord<TItem> { IsValid = isValid, IsSelected = isValid, Data = dataItem });
+                // The validator sees the item after every mapped cell is applied; a row with a
+                // failed conversion is invalid whatever it says.
+                bool isValid = errors.Count == 0 && Validator(dataItem);
+                results.Add(new ExcelRecord<TItem> { IsValid = isValid, IsSelected = isValid, Data = dataItem, ErrorMessage = string.Join("; ", errors) });
             }
 
             return results;
         }
 
-        private void SetPropertyValue(object target, PropertyInfo propInfo, string value)
+        private bool SetPropertyValue(object target, PropertyInfo propInfo, string value)
         {
             try
             {
@@ -388,13 +399,13 @@ namespace CreditLife.Components.Shared
                 }
                 else
                 {
-                    // A conversion failure is swallowed below, so the property keeps its default
-                    // and the row can still pass validation.
+                    // A conversion failure returns false below, so the caller marks the row invalid.
                     convertedValue = Convert.ChangeType(value, targetType);
                 }
                 propInfo.SetValue(target, convertedValue);
+                return true;
             }
-            catch { /* Ignore konversi failure */ }
+            catch { return false; }
         }
 
         private object? GetPropertyValue(object? target, string propertyName)

@@ -114,10 +114,8 @@ namespace CreditLife.Services.Partner
                 }
 
                 await context.SaveChangesAsync();
-                // This always returns the incoming model. On the update path that object is not
-                // tracked, so its audit fields and key are not the stored values; the saved state
-                // is in existing.
-                return Result<PartnerCompanyModels>.Ok(model, "Profile saved successfully.");
+                // Returns the saved entity: the stored row on the update path, else the added model.
+                return Result<PartnerCompanyModels>.Ok(existing ?? model, "Profile saved successfully.");
             }
             catch (Exception ex)
             {

@@ -96,7 +96,7 @@ namespace CreditLife.Services.Partner
                 }
 
                 await context.SaveChangesAsync();
-                return Result<PartnerTaxModels>.Ok(model, "Tax profile saved successfully.");
+                return Result<PartnerTaxModels>.Ok(existing ?? model, "Tax profile saved successfully.");
             }
             catch (Exception ex)
             {

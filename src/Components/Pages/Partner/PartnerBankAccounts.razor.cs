@@ -391,20 +391,25 @@ namespace CreditLife.Components.Pages.Partner
 
         /// <summary>
         /// Deletes the selected accounts one at a time, in selection order, each awaited before the
-        /// next.
+        /// next; any failure messages are shown together instead of the success message.
         /// </summary>
         private async Task ConfirmBulkDelete()
         {
             var confirm = await UI.ConfirmAsync("Bulk Delete", $"Delete {selectedAccounts.Count} accounts?", "Ya, Lanjutkan", true);
             if (confirm)
             {
+                var errors = new List<string>();
                 foreach (var item in selectedAccounts)
                 {
-                    await BankAccountService.DeleteAsync(item.bank_account_id);
+                    var res = await BankAccountService.DeleteAsync(item.bank_account_id);
+                    if (!res.IsSuccess) errors.Add(res.Message);
                 }
                 // Reload once after the whole batch instead of after each delete.
                 await LoadDataAsync();
-                await UI.ShowSuccessAsync("Success", "Bulk delete completed.");
+                if (errors.Count == 0)
+                    await UI.ShowSuccessAsync("Success", "Bulk delete completed.");
+                else
+                    await UI.ShowErrorAsync("Gagal", string.Join("; ", errors));
             }
         }
     }

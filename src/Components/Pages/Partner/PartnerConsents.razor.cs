@@ -345,14 +345,19 @@ namespace CreditLife.Components.Pages.Partner
             if (!confirm) return;
 
             // Each delete is awaited in turn, so requests go out one at a time and in selection
-            // order. The list is reloaded only once, after the loop, and the completion message is
-            // the same whatever each call returned.
+            // order. The list is reloaded only once, after the loop; any failure messages are shown
+            // together instead of the completion message.
+            var errors = new List<string>();
             foreach (var item in selectedConsents)
             {
-                await ConsentService.DeleteAsync(item.consent_id);
+                var res = await ConsentService.DeleteAsync(item.consent_id);
+                if (!res.IsSuccess) errors.Add(res.Message);
             }
             await LoadDataAsync();
-            await UI.ShowSuccessAsync("Success", "Bulk delete completed.");
+            if (errors.Count == 0)
+                await UI.ShowSuccessAsync("Success", "Bulk delete completed.");
+            else
+                await UI.ShowErrorAsync("Gagal", string.Join("; ", errors));
         }
     }
 }

@@ -423,10 +423,14 @@ namespace CreditLife.Components.Pages.Partner
             if (await UI.ConfirmAsync("Bulk Delete", $"Delete {selectedContacts.Count} contacts?"))
             {
                 // Contacts are deleted one at a time, in selection order, and each call is awaited
-                // before the next. Individual results are not checked, and the success message is
-                // shown whatever they were.
+                // before the next. Failure messages are collected and shown instead of the success
+                // message.
+                var errors = new List<string>();
                 foreach (var item in selectedContacts)
-                    await ContactService.DeleteAsync(item.contact_id);
+                {
+                    var res = await ContactService.DeleteAsync(item.contact_id);
+                    if (!res.IsSuccess) errors.Add(res.Message!);
+                }
 
                 // The list is cleared only after the loop finishes, because changing a list while
                 // foreach enumerates it throws. Clearing it also removes the bulk delete button on
@@ -434,7 +438,10 @@ namespace CreditLife.Components.Pages.Partner
                 selectedContacts.Clear();
                 // Reload from the service so the table reflects what was actually deleted.
                 await LoadDataAsync();
-                await UI.ShowSuccessAsync("Success", "Bulk delete completed.");
+                if (errors.Count == 0)
+                    await UI.ShowSuccessAsync("Success", "Bulk delete completed.");
+                else
+                    await UI.ShowErrorAsync("Gagal", string.Join("; ", errors));
             }
         }
     }

@@ -98,11 +98,19 @@ partial class PartnerLicenses
     {
         if (await UI.ConfirmAsync("Bulk Delete", $"Delete {selectedLicenses.Count} licenses?", "Ya, Lanjutkan", isDanger: true))
         {
-            // Runs the deletes one at a time and ignores each result, so the success message shows
-            // even if some fail; the reload then shows which licences are really left.
-            foreach (var item in selectedLicenses) await LicenseService.DeleteAsync(item.license_id);
+            // Runs the deletes one at a time and collects each failure message, shown instead of the
+            // success message; the reload then shows which licences are really left.
+            var errors = new List<string>();
+            foreach (var item in selectedLicenses)
+            {
+                var res = await LicenseService.DeleteAsync(item.license_id);
+                if (!res.IsSuccess) errors.Add(res.Message);
+            }
             await LoadDataAsync();
-            await UI.ShowSuccessAsync("Success", "Bulk delete completed.");
+            if (errors.Count == 0)
+                await UI.ShowSuccessAsync("Success", "Bulk delete completed.");
+            else
+                await UI.ShowErrorAsync("Gagal", string.Join("; ", errors));
         }
     }
 }
