@@ -1,7 +1,9 @@
 using System.ComponentModel.DataAnnotations;
+using Bunit;
 using CreditLife.Models.Partner;
 using CreditLife.Models.Setup.Application;
 using CreditLife.Models.Setup.Product;
+using CreditLife.Components.Pages.SecurityControl;
 using CreditLife.Models.Users;
 using CreditLife.Services.Partner;
 using CreditLife.Services.Setup.Application;
@@ -152,6 +154,32 @@ public class ListScreenTests(AppFixture app)
     }
 
     [Fact]
+    public async Task UserWithTwoRolesGetsThePageRightsOfBothAndTheGrantsRecordWhoSavedThem()
+    {
+        int viewRole, updateRole;
+        using (var scope = await app.SessionAsync("ADMIN"))
+        {
+            var roles = Get<RoleServices>(scope);
+            Assert.True((await roles.CreateRoleAsync(new RoleModels { RoleCode = "LS_VIEW", RoleName = "Views" })).Success);
+            Assert.True((await roles.CreateRoleAsync(new RoleModels { RoleCode = "LS_UPDATE", RoleName = "Updates" })).Success);
+            var all = await roles.GetAllRolesAsync();
+            (viewRole, updateRole) = (all.Single(r => r.RoleCode == "LS_VIEW").RoleId, all.Single(r => r.RoleCode == "LS_UPDATE").RoleId);
+            // Menu 301 is Master Partner.
+            Assert.True((await Get<RoleMenuServices>(scope).SaveRoleMenuMatrixAsync(viewRole, [new RoleMenuModels { MenuId = 301, View = true }])).IsSuccess);
+            Assert.True((await Get<RoleMenuServices>(scope).SaveRoleMenuMatrixAsync(updateRole, [new RoleMenuModels { MenuId = 301, Update = true }])).IsSuccess);
+            Assert.True((await Get<UserServices>(scope).CreateUserAsync(new UserModels { UserId = "LSTWO", EmployeeNo = "13", Username = "Two rights", Email = "two@mail.example" })).Success);
+            Assert.True((await Get<UserRoleServices>(scope).SaveUserRolesAsync("LSTWO", [new UserRoleModels { RoleId = viewRole }, new UserRoleModels { RoleId = updateRole }])).Success);
+        }
+
+        using var session = await app.SessionAsync("LSTWO");
+        var permission = await Get<RoleMenuServices>(session).GetMenuPermissionsByUrlAsync("/creditlife/partner/master");
+
+        Assert.Equal((true, true, false), (permission!.View, permission.Update, permission.Delete));
+        Assert.Equal("ADMIN", Assert.Single(await Get<RoleMenuServices>(session).GetRoleMenusByRoleIdAsync(viewRole)).CreatedBy);
+        Assert.All(await Get<UserRoleServices>(session).GetRolesByUserIdAsync("LSTWO"), r => Assert.Equal("ADMIN", r.CreatedBy));
+    }
+
+    [Fact]
     public async Task UserEditKeepsEmployeeNoAndDepartment()
     {
         using var scope = await app.SessionAsync("ADMIN");
@@ -165,6 +193,33 @@ public class ListScreenTests(AppFixture app)
 
         var stored = Assert.Single(await users.GetAllUsersAsync(), u => u.UserId == "EDUSER");
         Assert.Equal(("90", "Claims"), (stored.EmployeeNo, stored.Department));
+    }
+
+    [Fact]
+    public async Task UserBulkDeleteRemovesTheSelectionAndReportsAUserAlreadyRemoved()
+    {
+        using (var db = app.Db())
+        {
+            db.Users.AddRange(new UserModels { UserId = "BULK1", EmployeeNo = "11", Username = "Bulk one", Email = "b1@mail.example" },
+                new UserModels { UserId = "BULK2", EmployeeNo = "12", Username = "Bulk two", Email = "b2@mail.example" });
+            await db.SaveChangesAsync();
+        }
+        using var session = await app.SessionAsync("ADMIN");
+        using var page = new PageHarness(session);
+        var cut = page.Open<UserManagement>("/creditlife/security/user-management");
+        cut.WaitForAssertion(() => Assert.Contains("BULK2", cut.Find("tbody").TextContent));
+        cut.Find("input[type=text]").Input("Bulk");
+        cut.Find("thead input[type=checkbox]").Change(true);
+        using (var db = app.Db())
+        {
+            db.Users.Remove(db.Users.Single(u => u.UserId == "BULK2"));
+            await db.SaveChangesAsync();
+        }
+
+        await cut.FindAll("button").Single(b => b.TextContent.Contains("Hapus (2)")).ClickAsync(new());
+
+        Assert.Contains("error: Gagal: Data user tidak ditemukan.", page.Dialogs);
+        Assert.DoesNotContain(await Get<UserServices>(session).GetAllUsersAsync(), u => u.UserId == "BULK1");
     }
 
     [Fact]
@@ -197,5 +252,23 @@ public class ListScreenTests(AppFixture app)
         var stored = await policies.GetActiveConfigAsync();
         Assert.Equal((12, 3), (stored.MinLength, stored.MaxFailedLoginAttempts));
         Assert.Contains("Batas percobaan login gagal antara 1 hingga 10.", Errors(new PasswordConfigModels { MaxFailedLoginAttempts = 0 }));
+    }
+
+    [Fact]
+    public async Task PasswordPolicyPageSavesUnderTheSignedInUser()
+    {
+        using var session = await app.SessionAsync("ADMIN");
+        var policies = Get<PasswordConfigServices>(session);
+        var policy = await policies.GetActiveConfigAsync();
+        // SignInTests counts down from 3 on whichever policy row sign-in reads.
+        policy.MaxFailedLoginAttempts = 3;
+        Assert.True((await policies.SaveOrUpdateConfigAsync(policy, "SETUP")).Success);
+        using var page = new PageHarness(session);
+        var cut = page.Open<PasswordConfiguration>("/creditlife/security/password-management");
+        cut.WaitForAssertion(() => cut.Find("button[type=submit]"));
+
+        await cut.Find("form").SubmitAsync();
+
+        Assert.Equal("ADMIN", (await policies.GetActiveConfigAsync()).UpdatedBy);
     }
 }

@@ -574,6 +574,7 @@ namespace CreditLife.Components.Pages.SecurityControl
             {
                 // This edits the list item directly instead of a copy, because the item itself is
                 // what gets sent to UpdateUserAsync.
+                var failedAttempts = user.FailedLoginAttempts;
                 user.IsLockedOut = false;
                 user.FailedLoginAttempts = 0;
 
@@ -587,9 +588,10 @@ namespace CreditLife.Components.Pages.SecurityControl
                 else
                 {
                     // The unlock changed the row object from allUsers in place, so the lock flag
-                    // is set back when the save fails. Without this, the row would show as
-                    // unlocked while it is still locked on the server.
+                    // and the failed-login count are set back when the save fails. Without this,
+                    // the row would show as unlocked while it is still locked on the server.
                     user.IsLockedOut = true;
+                    user.FailedLoginAttempts = failedAttempts;
                     await UI.ShowErrorAsync("Gagal", result.Item2);
                 }
             }
@@ -623,14 +625,17 @@ namespace CreditLife.Components.Pages.SecurityControl
             if (confirm)
             {
                 // Deletes run one at a time. The list is reloaded if at least one delete
-                // succeeded, so rows that were removed disappear even when others failed.
+                // succeeded, so rows that were removed disappear even when others failed; each
+                // failure's message is shown.
                 bool anySuccess = false;
+                var errors = new List<string>();
                 // Iterates over a copy because each await can let OnSelectionChanged swap in a new
                 // selectedUsers list while the loop is still running.
                 foreach (var user in selectedUsers.ToList())
                 {
                     var result = await UserService.DeleteUserAsync(user.UserId);
                     if (result.Item1) anySuccess = true;
+                    else errors.Add(result.Item2);
                 }
 
                 if (anySuccess)
@@ -639,8 +644,12 @@ namespace CreditLife.Components.Pages.SecurityControl
                     // match the rows of the fresh list.
                     selectedUsers.Clear();
                     await LoadDataAsync();
-                    await UI.ShowSuccessAsync("Deleted!", "Selected users removed successfully.");
                 }
+
+                if (errors.Count == 0)
+                    await UI.ShowSuccessAsync("Deleted!", "Selected users removed successfully.");
+                else
+                    await UI.ShowErrorAsync("Gagal", string.Join("; ", errors));
             }
         }
 
