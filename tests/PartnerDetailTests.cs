@@ -1,3 +1,5 @@
+using Bunit;
+using CreditLife.Components.Pages.Partner;
 using CreditLife.Models.Partner;
 using CreditLife.Services.Partner;
 using Microsoft.Extensions.DependencyInjection;
@@ -58,5 +60,42 @@ public class PartnerDetailTests(AppFixture app)
         var profile = (await companies.GetByPartnerIdAsync(partner.partner_id)).Data!;
         Assert.Equal("CV", profile.company_type);
         Assert.Equal(5000000m, profile.annual_income);
+    }
+
+    [Fact]
+    public async Task BranchBulkDeletesReportARowAlreadyRemoved()
+    {
+        using var session = await app.SessionAsync("ADMIN");
+        var services = session.ServiceProvider;
+        var partner = await PartnerAsync(services, "BULKED");
+        var id = (await services.GetRequiredService<PartnerCabangServices>()
+            .CreateBranchAsync(new PartnerCabangModels { partner_id = partner.partner_id, branch_code = "BDG", branch_name = "Bandung" })).Data!.cabang_id;
+        foreach (var no in new[] { "001", "002" })
+        {
+            Assert.True((await services.GetRequiredService<PartnerBankAccountServices>().CreateAsync(new PartnerBankAccountModels { cabang_id = id, bank_name = "BCA", account_name = "PT", account_number = no })).IsSuccess);
+            Assert.True((await services.GetRequiredService<PartnerConsentServices>().CreateAsync(new PartnerConsentModels { cabang_id = id, consent_marketing = no == "001" })).IsSuccess);
+        }
+        using var page = new PageHarness(session);
+        var accounts = page.Ctx.Render<PartnerBankAccounts>(p => p.Add(x => x.CabangId, id));
+        var consents = page.Ctx.Render<PartnerConsents>(p => p.Add(x => x.CabangId, id));
+        foreach (var cut in new IRenderedComponent<Microsoft.AspNetCore.Components.IComponent>[] { accounts, consents })
+        {
+            cut.WaitForAssertion(() => Assert.Equal(2, cut.FindAll("tbody input[type=checkbox]").Count));
+            cut.Find("thead input[type=checkbox]").Change(true);
+        }
+        // Another user removes one row of each list meanwhile.
+        using (var db = app.Db())
+        {
+            db.PartnerBankAccounts.Remove(db.PartnerBankAccounts.Single(a => a.cabang_id == id && a.account_number == "001"));
+            db.PartnerConsents.Remove(db.PartnerConsents.Single(c => c.cabang_id == id && c.consent_marketing));
+            await db.SaveChangesAsync();
+        }
+
+        await accounts.Find("button.btn-danger").ClickAsync(new());
+        await consents.Find("button.btn-danger").ClickAsync(new());
+
+        Assert.Equal(["error: Gagal: Bank account not found.", "error: Gagal: Consent not found."], page.Dialogs.Where(d => d.StartsWith("error")));
+        using var check = app.Db();
+        Assert.False(check.PartnerBankAccounts.Any(a => a.cabang_id == id) || check.PartnerConsents.Any(c => c.cabang_id == id));
     }
 }

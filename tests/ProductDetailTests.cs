@@ -1,4 +1,5 @@
 using System.Reflection;
+using Bunit;
 using ClosedXML.Excel;
 using CreditLife.Components.Pages.Setup.Product;
 using CreditLife.Components.Shared;
@@ -7,6 +8,7 @@ using CreditLife.Models.Shared;
 using CreditLife.Services.Setup.Product;
 using CreditLife.Services.Shared;
 using Microsoft.AspNetCore.Components.Authorization;
+using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.Extensions.DependencyInjection;
 
 namespace CreditLife.Tests;
@@ -73,6 +75,8 @@ public class ProductDetailTests(AppFixture app)
         var sheet = workbook.Worksheet(1);
         Assert.Equal(columns.Select(c => c.Header), sheet.Row(1).CellsUsed().Select(c => c.GetString()));
         sheet.Cell(3, 2).Value = "F"; // a row without a code
+        sheet.Cell(4, 1).Value = "PRD-02";
+        sheet.Cell(4, 3).Value = "abc"; // letters in the AGE column
         var filled = new MemoryStream();
         workbook.SaveAs(filled);
         filled.Position = 0;
@@ -80,10 +84,26 @@ public class ProductDetailTests(AppFixture app)
         var upload = new ExcelUploadModal<RateMatrixModels> { Columns = columns, Validator = r => (bool)Call(page, "ValidateRow", r)! };
         var records = await (Task<List<ExcelRecord<RateMatrixModels>>>)Call(upload, "ParseExcelDynamicFromStream", filled)!;
 
-        Assert.Equal(2, records.Count);
+        Assert.Equal(3, records.Count);
         Assert.True(records[0].IsValid);
         Assert.Equal(("PRD-01", 25, 0.00125m, 100000000m), (records[0].Data.code, records[0].Data.age_entry, records[0].Data.rate_value, records[0].Data.max_sum_assured));
         Assert.False(records[1].IsValid);
         Assert.Equal("F", records[1].Data.gender);
+        Assert.False(records[2].IsValid || records[2].IsSelected);
+        Assert.Equal("AGE: abc", records[2].ErrorMessage);
+    }
+
+    [Fact]
+    public async Task UploadOffersOnlyXlsxAndReportsAFileItCannotRead()
+    {
+        using var session = await app.SessionAsync("ADMIN");
+        using var page = new PageHarness(session);
+        var cut = page.Ctx.Render<ExcelUploadModal<RateMatrixModels>>();
+        Assert.Equal(".xlsx", cut.Find("input[type=file]").GetAttribute("accept"));
+
+        // A legacy .xls workbook starts with the compound-file signature, which ClosedXML can't read.
+        cut.FindComponent<InputFile>().UploadFiles(InputFileContent.CreateFromBinary([0xD0, 0xCF, 0x11, 0xE0, 0xA1, 0xB1, 0x1A, 0xE1], "legacy.xls"));
+
+        cut.WaitForAssertion(() => Assert.StartsWith("error: Gagal Upload: File tidak dapat dibaca", Assert.Single(page.Dialogs)));
     }
 }
