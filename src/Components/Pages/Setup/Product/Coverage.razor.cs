@@ -134,6 +134,10 @@ public class Coverage : ComponentBase
                 await LoadDataAsync();
                 await UI.ShowSuccessAsync("Berhasil", res.Message);
             }
+            else
+            {
+                await UI.ShowErrorAsync("Gagal", res.Message);
+            }
         }
     }
 
@@ -142,14 +146,20 @@ public class Coverage : ComponentBase
         var confirm = await UI.ConfirmAsync("Hapus Massal", $"Hapus {selectedCoverages.Count} data?", "Ya, Lanjutkan", true);
         if (confirm)
         {
-            // Each selected record goes to ToggleStatusAsync one at a time, in selection order,
-            // and the list is reloaded only once, after the loop.
-            foreach (var item in selectedCoverages)
+            // Each selected record that is still active goes to ToggleStatusAsync one at a time, in
+            // selection order, so an inactive one is not switched back on. The list is reloaded
+            // only once, after the loop, and any failures are reported together.
+            var errors = new List<string>();
+            foreach (var item in selectedCoverages.Where(x => x.is_active))
             {
-                await CoverageService.ToggleStatusAsync(item.coverage_id, currentUserId);
+                var res = await CoverageService.ToggleStatusAsync(item.coverage_id, currentUserId);
+                if (!res.Success) errors.Add(res.Message);
             }
             await LoadDataAsync();
-            await UI.ShowSuccessAsync("Berhasil", "Data berhasil diproses.");
+            if (errors.Count == 0)
+                await UI.ShowSuccessAsync("Berhasil", "Data berhasil diproses.");
+            else
+                await UI.ShowErrorAsync("Gagal", string.Join("; ", errors));
         }
     }
 

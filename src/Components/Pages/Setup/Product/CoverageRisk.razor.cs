@@ -185,13 +185,18 @@ public class CoverageRisk : ComponentBase
         if (confirm)
         {
             // The deletes run one at a time in selection order. The list reloads only once, after
-            // the last delete.
+            // the last delete, and any failures are reported together.
+            var errors = new List<string>();
             foreach (var item in selectedRisks)
             {
-                await CoverageRiskService.DeleteRiskAsync(item.risk_id);
+                var res = await CoverageRiskService.DeleteRiskAsync(item.risk_id);
+                if (!res.IsSuccess) errors.Add(res.Message);
             }
             await LoadDataAsync();
-            await UI.ShowSuccessAsync("Barhasil", "Data terpilih berhasil dihapus.");
+            if (errors.Count == 0)
+                await UI.ShowSuccessAsync("Barhasil", "Data terpilih berhasil dihapus.");
+            else
+                await UI.ShowErrorAsync("Gagal", string.Join("; ", errors));
         }
     }
 

@@ -365,13 +365,17 @@ public class Product : ComponentBase
     private async Task LoadDataAsync()
     {
         var result = await ProductService.GetAllProductsAsync();
-        // On failure the previous allProducts list is kept and no error is shown. The lookup lists
-        // below still reload either way.
+        // On failure the previous allProducts list is kept and the error is shown. The lookup
+        // lists below still reload either way.
         if (result.IsSuccess)
         {
             // A null Data is turned into an empty list, because the table and SearchFilter iterate
             // allProducts.
             allProducts = result.Data ?? new List<ProductModels>();
+        }
+        else
+        {
+            await UI.ShowErrorAsync("Error", result.Message);
         }
         
         allTocs = await TOCService.GetAllTOCAsync(false);
@@ -493,15 +497,22 @@ public class Product : ComponentBase
 
         if (confirmed)
         {
-            // Bulk delete calls the toggle service once per selected row and ignores each result.
-            // A row that was already inactive is turned active again, and failed toggles are not
-            // reported. The success toast is shown whatever the individual outcomes were.
-            foreach (var loker in selectedProduct)
-                 await ProductService.ToggleStatusAsync(loker.product_id);
+            // Bulk delete calls the toggle service once per selected row that is still active, so
+            // a row that was already inactive is not turned active again. Failed toggles are
+            // reported together instead of the success toast.
+            var errors = new List<string>();
+            foreach (var loker in selectedProduct.Where(x => x.is_active))
+            {
+                var res = await ProductService.ToggleStatusAsync(loker.product_id);
+                if (!res.IsSuccess) errors.Add(res.Message);
+            }
 
             await LoadDataAsync();
             
-            await UI.ShowSuccessAsync("Berhasil", $"Data berhasil diproses.");
+            if (errors.Count == 0)
+                await UI.ShowSuccessAsync("Berhasil", $"Data berhasil diproses.");
+            else
+                await UI.ShowErrorAsync("Gagal", string.Join("; ", errors));
             // The selection is cleared only after the reload. The table may still hold its own
             // selection state, so this list and the toolbar count can differ until the table
             // raises SelectedItemsChanged again.

@@ -360,9 +360,9 @@ namespace CreditLife.Components.Pages.Setup.Product
         #region LOAD DATA
         private async Task LoadDataAsync()
         {
-            // Only active rates are loaded. A rate that is toggled to inactive disappears from the
-            // table after the reload, rather than showing the INACTIVE badge.
-            allRates = await RateService.GetAllRatesAsync(onlyActive: true);
+            // Rates of any status are loaded, so a rate toggled to inactive stays in the table with
+            // the INACTIVE badge and can be reactivated.
+            allRates = await RateService.GetAllRatesAsync(onlyActive: false);
         }
         #endregion
 
@@ -473,16 +473,23 @@ namespace CreditLife.Components.Pages.Setup.Product
             if (confirm)
             {
                 // Only active rows are toggled, so running the action never reactivates an
-                // inactive one. The results of each call are not checked, and the success message
-                // is shown regardless.
+                // inactive one. Failed calls are reported together instead of the success message.
+                var errors = new List<string>();
                 foreach (var item in selectedRates)
                 {
-                    if (item.is_active) await RateService.ToggleStatusAsync(item.rate_id);
+                    if (item.is_active)
+                    {
+                        var res = await RateService.ToggleStatusAsync(item.rate_id);
+                        if (!res.Success) errors.Add(res.Message);
+                    }
                 }
                 // selectedRates is not cleared here. The list keeps its old contents until the
                 // table raises SelectedItemsChanged again.
                 await LoadDataAsync();
-                await UI.ShowSuccessAsync("Berhasil", "Data berhasil diproses.");
+                if (errors.Count == 0)
+                    await UI.ShowSuccessAsync("Berhasil", "Data berhasil diproses.");
+                else
+                    await UI.ShowErrorAsync("Gagal", string.Join("; ", errors));
             }
         }
 

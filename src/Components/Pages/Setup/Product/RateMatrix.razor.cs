@@ -185,15 +185,20 @@ namespace CreditLife.Components.Pages.Setup.Product
             if (confirm)
             {
                 // Each selected row's status is flipped individually, so a mixed selection of
-                // active and inactive rows ends up inverted rather than all set to one state. The
-                // result of each call is ignored, so one failure neither stops the loop nor
-                // changes the success message.
+                // active and inactive rows ends up inverted rather than all set to one state. A
+                // failure does not stop the loop; failures are reported together instead of the
+                // success message.
+                var errors = new List<string>();
                 foreach (var item in selectedRateMatrixs)
                 {
-                    await rateMatrixService.ToggleStatusAsync(item.rate_con_id, currentUserId);
+                    var res = await rateMatrixService.ToggleStatusAsync(item.rate_con_id, currentUserId);
+                    if (!res.success) errors.Add(res.message);
                 }
                 await LoadDataAsync();
-                await UI.ShowSuccessAsync("Berhasil", "Data berhasil diproses.");
+                if (errors.Count == 0)
+                    await UI.ShowSuccessAsync("Berhasil", "Data berhasil diproses.");
+                else
+                    await UI.ShowErrorAsync("Gagal", string.Join("; ", errors));
             }
         }
 

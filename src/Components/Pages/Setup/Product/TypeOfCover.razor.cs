@@ -93,10 +93,11 @@ namespace CreditLife.Components.Pages.Setup.Product
             bool confirmed = await UI.ConfirmAsync("Ubah Status", $"Yakin ingin mengubah status '{item.toc_code}'?", "Ya, Lanjutkan", item.is_active);
             if (confirmed)
             {
-                // The list is reloaded only on success. On failure nothing is shown and the table
+                // The list is reloaded only on success. On failure the error is shown and the table
                 // keeps its current data.
                 var res = await TOCService.ToggleStatusAsync(item.toc_id, currentUserId);
                 if (res.result) { await LoadDataAsync(); await UI.ShowSuccessAsync("Berhasil", res.message); }
+                else { await UI.ShowErrorAsync("Gagal", res.message); }
             }
         }
 
@@ -106,16 +107,21 @@ namespace CreditLife.Components.Pages.Setup.Product
             bool confirmed = await UI.ConfirmAsync("Hapus Massal", $"Hapus {selectedTocs.Count} data?", "Ya, Lanjutkan", true);
             if (confirmed)
             {
-                // Each selected row has its status toggled rather than deleted, so a selection
-                // mixing active and inactive rows ends with each one flipped. Calls run one at a
-                // time and their results are not checked.
-                foreach (var item in selectedTocs)
+                // Each selected row that is still active has its status toggled rather than
+                // deleted, so an inactive row is not switched back on. Calls run one at a time and
+                // any failures are reported together.
+                var errors = new List<string>();
+                foreach (var item in selectedTocs.Where(x => x.is_active))
                 {
-                    await TOCService.ToggleStatusAsync(item.toc_id, currentUserId);
+                    var res = await TOCService.ToggleStatusAsync(item.toc_id, currentUserId);
+                    if (!res.result) errors.Add(res.message);
                 }
 
                 await LoadDataAsync();
-                await UI.ShowSuccessAsync("Berhasil", "Data berhasil diproses.");
+                if (errors.Count == 0)
+                    await UI.ShowSuccessAsync("Berhasil", "Data berhasil diproses.");
+                else
+                    await UI.ShowErrorAsync("Gagal", string.Join("; ", errors));
                 // Cleared after the reload so the bulk button, shown only while the selection is
                 // non-empty, disappears.
                 selectedTocs.Clear(); // Reset centang
