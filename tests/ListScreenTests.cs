@@ -1,4 +1,6 @@
 using System.ComponentModel.DataAnnotations;
+using Bunit;
+using CreditLife.Components.Pages.Setup.Product;
 using CreditLife.Models.Partner;
 using CreditLife.Models.Setup.Application;
 using CreditLife.Models.Setup.Product;
@@ -24,6 +26,18 @@ public class ListScreenTests(AppFixture app)
     }
 
     private static T Get<T>(IServiceScope scope) where T : notnull => scope.ServiceProvider.GetRequiredService<T>();
+
+    /// <summary>Ticks the rows showing the given codes, confirms the page's bulk button and returns its last dialog.</summary>
+    internal static string Bulk<TPage>(PageHarness page, IRenderedComponent<TPage> cut, params string[] codes) where TPage : Microsoft.AspNetCore.Components.IComponent
+    {
+        // Ticking is retried while the page is still rendering its rows; ticking twice keeps a row ticked.
+        foreach (var code in codes)
+            cut.WaitForAssertion(() => cut.FindAll("tbody tr").First(r => r.TextContent.Contains(code)).QuerySelector("input[type=checkbox]")!.Change(true));
+        var shown = page.Dialogs.Count;
+        cut.WaitForElement("button.btn-danger").Click();
+        cut.WaitForAssertion(() => Assert.Equal(shown + 2, page.Dialogs.Count));
+        return page.Dialogs[^1];
+    }
 
     [Fact]
     public async Task TypeOfCoverIsCreatedListedAndToggledAndItsCodeIsUniqueInAnyCase()
@@ -93,6 +107,56 @@ public class ListScreenTests(AppFixture app)
 
         Assert.False(duplicate.Success);
         Assert.DoesNotContain(await rates.GetAllRatesAsync(onlyActive: true), r => r.rate_id == rate.rate_id);
+    }
+
+    [Fact]
+    public async Task BulkDeleteOnTheTocCoverageAndProductPagesLeavesASelectedInactiveRowInactive()
+    {
+        using var scope = await app.SessionAsync("ADMIN");
+        using var page = new PageHarness(scope);
+        var tocs = Get<TypeOfCoverServices>(scope);
+        var coverages = Get<CoverageServices>(scope);
+        var products = Get<ProductServices>(scope);
+        foreach (var code in new[] { "BD_TOC_ON", "BD_TOC_OFF" })
+            Assert.True((await tocs.CreateTOCAsync(new TypeOfCoverModels { toc_code = code, toc_name = code }, "ADMIN")).result);
+        foreach (var code in new[] { "BD_COV_ON", "BD_COV_OFF" })
+            Assert.True((await coverages.CreateCoverageAsync(new CoverageModels { coverage_code = code, coverage_name = code, toc_id = 1 }, "ADMIN")).Success);
+        Assert.True((await Get<PartnerServices>(scope).CreatePartnerAsync(new PartnerModels { partner_code = "BD_PTN", partner_name = "Bulk partner" })).IsSuccess);
+        var partner = Assert.Single(await Get<PartnerServices>(scope).GetAllPartnersAsync(), p => p.partner_code == "BD_PTN");
+        var coverage = await coverages.GetCoverageByCode("BD_COV_ON");
+        Assert.True((await products.CreateProductAsync(new ProductModels { product_code = "BD_PRD_ON", product_name = "On", partner_id = partner.partner_id, coverage_id = coverage.coverage_id })).IsSuccess);
+        Assert.True((await products.CreateProductAsync(new ProductModels { product_code = "BD_PRD_OFF", product_name = "Off", partner_id = partner.partner_id, coverage_id = coverage.coverage_id, is_active = false })).IsSuccess);
+        Assert.True((await tocs.ToggleStatusAsync((await tocs.GetAllTOCAsync()).Single(t => t.toc_code == "BD_TOC_OFF").toc_id, "ADMIN")).result);
+        Assert.True((await coverages.ToggleStatusAsync((await coverages.GetCoverageByCode("BD_COV_OFF")).coverage_id, "ADMIN")).Success);
+
+        Bulk(page, page.Open<TypeOfCover>("/creditlife/setup/product/toc"), "BD_TOC_ON", "BD_TOC_OFF");
+        Bulk(page, page.Open<Coverage>("/creditlife/setup/product/coverage"), "BD_COV_ON", "BD_COV_OFF");
+        Bulk(page, page.Open<Product>("/creditlife/setup/product/engine"), "BD_PRD_ON", "BD_PRD_OFF");
+
+        Assert.All((await tocs.GetAllTOCAsync()).Where(t => t.toc_code.StartsWith("BD_")), t => Assert.False(t.is_active));
+        Assert.All((await coverages.GetAllCoverageAsync()).Where(c => c.coverage_code.StartsWith("BD_")), c => Assert.False(c.is_active));
+        Assert.All((await products.GetAllProductsAsync()).Data!.Where(p => p.product_code.StartsWith("BD_")), p => Assert.False(p.is_active));
+    }
+
+    [Fact]
+    public async Task RatePageListsInactiveRatesAndReportsARateRemovedMeanwhileInTheBulkAction()
+    {
+        using var scope = await app.SessionAsync("ADMIN");
+        using var page = new PageHarness(scope);
+        var rates = Get<RateMasterServices>(scope);
+        foreach (var code in new[] { "BD_RATE_OFF", "BD_RATE_ON", "BD_RATE_GONE" })
+            Assert.True((await rates.CreateRateAsync(new RateMasterModels { rate_code = code, rate_name = code, effective_date = DateTime.Today })).Success);
+        Assert.True((await rates.ToggleStatusAsync((await rates.GetRateByCodeAsync("BD_RATE_OFF")).Data!.rate_id)).Success);
+        var cut = page.Open<RateMaster>("/creditlife/setup/product/rate");
+        cut.WaitForAssertion(() => Assert.Contains("BD_RATE_GONE", cut.Markup));
+        using (var db = app.Db())
+        {
+            db.Remove(db.Set<RateMasterModels>().Single(r => r.rate_code == "BD_RATE_GONE"));
+            db.SaveChanges();
+        }
+
+        Assert.Contains("INACTIVE", cut.FindAll("tbody tr").Single(r => r.TextContent.Contains("BD_RATE_OFF")).TextContent);
+        Assert.Equal("error: Gagal: Data tidak ditemukan.", Bulk(page, cut, "BD_RATE_ON", "BD_RATE_GONE"));
     }
 
     [Fact]

@@ -1,4 +1,5 @@
 using System.Reflection;
+using Bunit;
 using ClosedXML.Excel;
 using CreditLife.Components.Pages.Setup.Product;
 using CreditLife.Components.Shared;
@@ -39,6 +40,37 @@ public class ProductDetailTests(AppFixture app)
         Assert.True((await risks.ToggleStatusAsync(risk.risk_id)).IsSuccess);
 
         Assert.False(Assert.Single((await risks.GetRisksByCoverageIdAsync(coverage.coverage_id)).Data!).is_active);
+    }
+
+    [Fact]
+    public async Task BulkActionsOnRisksAndRateRowsReportARowRemovedMeanwhile()
+    {
+        using var scope = await app.SessionAsync("ADMIN");
+        using var page = new PageHarness(scope);
+        var coverages = scope.ServiceProvider.GetRequiredService<CoverageServices>();
+        var risks = scope.ServiceProvider.GetRequiredService<CoverageRiskServices>();
+        var matrix = scope.ServiceProvider.GetRequiredService<RateMatrixServices>();
+        Assert.True((await coverages.CreateCoverageAsync(new CoverageModels { coverage_code = "BULKY", coverage_name = "Bulky", toc_id = 1 }, "ADMIN")).Success);
+        var coverageId = (await coverages.GetCoverageByCode("BULKY")).coverage_id;
+        var rateId = await RateIdAsync(scope.ServiceProvider, "RATE_BULK");
+        foreach (var code in new[] { "BK_KEEP", "BK_GONE" })
+        {
+            Assert.True((await risks.CreateRiskAsync(new CoverageRiskModels { coverage_id = coverageId, risk_code = code, risk_name = code })).IsSuccess);
+            Assert.True((await matrix.CreateRateMatrixAsync(new RateMatrixModels { rate_id = rateId, code = code, gender = "M", age_entry = 30, tenor_months = 12 }, "ADMIN")).success);
+        }
+        var riskPage = page.Ctx.Render<CoverageRisk>(ps => ps.Add(p => p.CoverageId, coverageId));
+        var ratePage = page.Ctx.Render<RateMatrix>(ps => ps.Add(p => p.RateId, rateId));
+        riskPage.WaitForAssertion(() => Assert.Contains("BK_GONE", riskPage.Markup));
+        ratePage.WaitForAssertion(() => Assert.Contains("BK_GONE", ratePage.Markup));
+        using (var db = app.Db())
+        {
+            db.RemoveRange(db.Set<CoverageRiskModels>().Where(r => r.risk_code == "BK_GONE"));
+            db.RemoveRange(db.Set<RateMatrixModels>().Where(r => r.code == "BK_GONE"));
+            db.SaveChanges();
+        }
+
+        Assert.Equal("error: Gagal: Coverage Risk not found.", ListScreenTests.Bulk(page, riskPage, "BK_KEEP", "BK_GONE"));
+        Assert.Equal("error: Gagal: Data tidak ditemukan.", ListScreenTests.Bulk(page, ratePage, "BK_KEEP", "BK_GONE"));
     }
 
     [Fact]
