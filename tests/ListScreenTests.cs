@@ -271,19 +271,13 @@ public class ListScreenTests(AppFixture app)
         using var page = new PageHarness(session);
         var cut = page.Open<UserManagement>("/creditlife/security/user-management");
         cut.WaitForAssertion(() => Assert.Contains("BULK2", cut.Find("tbody").TextContent));
-        cut.Find("input[type=text]").Input("Bulk");
-        cut.WaitForAssertion(() => Assert.DoesNotContain("DSNP137", cut.Find("tbody").TextContent));
-        cut.Find("thead input[type=checkbox]").Change(true);
         using (var db = app.Db())
         {
             db.Users.Remove(db.Users.Single(u => u.UserId == "BULK2"));
             await db.SaveChangesAsync();
         }
 
-        cut.WaitForAssertion(() => cut.FindAll("button").Single(b => b.TextContent.Contains("Hapus (2)")));
-        await cut.FindAll("button").Single(b => b.TextContent.Contains("Hapus (2)")).ClickAsync(new());
-
-        Assert.Contains("error: Gagal: Data user tidak ditemukan.", page.Dialogs);
+        Assert.Equal("error: Gagal: Data user tidak ditemukan.", Bulk(page, cut, "BULK1", "BULK2"));
         Assert.DoesNotContain(await Get<UserServices>(session).GetAllUsersAsync(), u => u.UserId == "BULK1");
     }
 

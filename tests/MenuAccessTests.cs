@@ -5,7 +5,6 @@ using CreditLife.Models.Users;
 using CreditLife.Services.Auth;
 using CreditLife.Services.Setup.Application;
 using CreditLife.Services.Users;
-using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.Extensions.DependencyInjection;
@@ -84,12 +83,8 @@ public class MenuAccessTests(AppFixture app)
     public async Task GuardShowsAccessDeniedForAPageOutsideTheRoleMenusAndThePageInside()
     {
         using var session = await app.SessionAsync("DSNP001");
-        using var ctx = new BunitContext();
-        ctx.JSInterop.Mode = JSRuntimeMode.Loose;
-        ctx.Services.AddFallbackServiceProvider(session.ServiceProvider);
-        // bUnit's own placeholders stand in for these until the app's are given.
-        foreach (var type in new[] { typeof(AuthenticationStateProvider), typeof(IAuthorizationService), typeof(IAuthorizationPolicyProvider) })
-            ctx.Services.AddSingleton(type, session.ServiceProvider.GetRequiredService(type));
+        using var page = new PageHarness(session);
+        var ctx = page.Ctx;
 
         string Open(string address, string expected)
         {
