@@ -50,7 +50,7 @@ public class AppDbContext(DbContextOptions<AppDbContext> options) : DbContext(op
         RoleMenuSeeder.Seeder(modelBuilder);
         UserSeeder.Seeder(modelBuilder);
         UserRoleSeeder.Seeder(modelBuilder);
-        TypeOfCover.Seeder(modelBuilder);
+        TypeOfCoverSeeder.Seeder(modelBuilder);
 
 
     }

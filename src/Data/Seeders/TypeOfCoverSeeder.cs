@@ -7,7 +7,7 @@ namespace CreditLife.Data.Seeders;
 /// <summary>
 /// Not static, unlike the other seeders, but it is used only through its static Seeder method.
 /// </summary>
-public class TypeOfCover
+public class TypeOfCoverSeeder
 {
     /// <summary>
     /// Seeds the three cover types with fixed keys 1 to 3; changing a toc_id makes migrations

@@ -16,7 +16,6 @@ using System.Linq;
 
 namespace CreditLife.Components.Pages.Partner
 {
-    // PartnerBankAccounts.razor.cs
     public class PartnerBankAccounts : ComponentBase
     {
         /// <summary>
