@@ -4,6 +4,7 @@ using CreditLife.Models.Partner;
 using CreditLife.Services.Auth;
 using CreditLife.Data;
 using Microsoft.EntityFrameworkCore;
+using System.Security.Claims;
 
 namespace CreditLife.Services.Partner
 {
@@ -32,9 +33,9 @@ namespace CreditLife.Services.Partner
         private async Task<string?> GetCurrentUserIdAsync()
         {
             var authState = await _authProvider.GetAuthenticationStateAsync();
-            // The user id is the standard name-identifier claim URI. If the claim is absent this
+            // The user id is the standard name-identifier claim. If the claim is absent this
             // returns null, and every write method then stops with "401" before opening a context.
-            return authState.User.FindFirst("http://schemas.xmlsoap.org/ws/2005/05/identity/claims/nameidentifier")?.Value;
+            return authState.User.FindFirst(ClaimTypes.NameIdentifier)?.Value;
         }
 
         // --- GET By Partner ID ---

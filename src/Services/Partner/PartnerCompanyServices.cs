@@ -4,6 +4,7 @@ using CreditLife.Models.Partner;
 using CreditLife.Services.Auth;
 using CreditLife.Data;
 using Microsoft.EntityFrameworkCore;
+using System.Security.Claims;
 
 namespace CreditLife.Services.Partner
 {
@@ -31,7 +32,7 @@ namespace CreditLife.Services.Partner
         private async Task<string?> GetCurrentUserIdAsync()
         {
             var authState = await _authProvider.GetAuthenticationStateAsync();
-            return authState.User.FindFirst("http://schemas.xmlsoap.org/ws/2005/05/identity/claims/nameidentifier")?.Value;
+            return authState.User.FindFirst(ClaimTypes.NameIdentifier)?.Value;
         }
 
         // --- GET By Partner ID ---

@@ -5,6 +5,7 @@ using CreditLife.Services.Auth;
 using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.EntityFrameworkCore;
 using Serilog;
+using System.Security.Claims;
 
 namespace CreditLife.Services.Partner
 {
@@ -32,9 +33,9 @@ namespace CreditLife.Services.Partner
         private async Task<string?> GetCurrentUserIdAsync()
         {
             var authState = await _authProvider.GetAuthenticationStateAsync();
-            // The claim URI is the standard name-identifier type; a principal without it yields
+            // The claim is the standard name-identifier type; a principal without it yields
             // null, which every write path treats as unauthenticated.
-            return authState.User.FindFirst("http://schemas.xmlsoap.org/ws/2005/05/identity/claims/nameidentifier")?.Value;
+            return authState.User.FindFirst(ClaimTypes.NameIdentifier)?.Value;
         }
 
         // Mengambil profil perorangan berdasarkan ID Partner

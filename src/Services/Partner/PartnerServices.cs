@@ -5,6 +5,7 @@ using CreditLife.Services.Auth;
 using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.EntityFrameworkCore;
 using Serilog;
+using System.Security.Claims;
 
 namespace CreditLife.Services.Partner
 {
@@ -213,7 +214,7 @@ namespace CreditLife.Services.Partner
         private async Task<string?> GetCurrentUserIdAsync()
         {
             var authState = await _authProvider.GetAuthenticationStateAsync();
-            return authState.User.FindFirst("http://schemas.xmlsoap.org/ws/2005/05/identity/claims/nameidentifier")?.Value;
+            return authState.User.FindFirst(ClaimTypes.NameIdentifier)?.Value;
         }
     }
 }

@@ -5,6 +5,7 @@ using CreditLife.Services.Auth;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.EntityFrameworkCore;
+using System.Security.Claims;
 
 namespace CreditLife.Services.Setup.Product
 {
@@ -206,8 +207,7 @@ namespace CreditLife.Services.Setup.Product
         private async Task<string?> GetCurrentUserIdAsync()
         {
             var authState = await _authProvider.GetAuthenticationStateAsync();
-            // This URI is the value of ClaimTypes.NameIdentifier.
-            return authState.User.FindFirst("http://schemas.xmlsoap.org/ws/2005/05/identity/claims/nameidentifier")?.Value;
+            return authState.User.FindFirst(ClaimTypes.NameIdentifier)?.Value;
         }
 
     }
