@@ -46,13 +46,13 @@ public class ListScreenTests(AppFixture app)
         using var scope = await app.SessionAsync("ADMIN");
         var tocs = Get<TypeOfCoverServices>(scope);
 
-        Assert.True((await tocs.CreateTOCAsync(new TypeOfCoverModels { toc_code = "LS_TOC", toc_name = "List cover" }, "ADMIN")).result);
+        Assert.True((await tocs.CreateTOCAsync(new TypeOfCoverModels { toc_code = "LS_TOC", toc_name = "List cover" }, "ADMIN")).Success);
         var duplicate = await tocs.CreateTOCAsync(new TypeOfCoverModels { toc_code = "ls_toc", toc_name = "Again" }, "ADMIN");
         var toc = Assert.Single(await tocs.GetAllTOCAsync(false), t => t.toc_code == "LS_TOC");
-        Assert.True((await tocs.ToggleStatusAsync(toc.toc_id, "ADMIN")).result);
+        Assert.True((await tocs.ToggleStatusAsync(toc.toc_id, "ADMIN")).Success);
 
-        Assert.False(duplicate.result);
-        Assert.Contains("sudah terdaftar", duplicate.message);
+        Assert.False(duplicate.Success);
+        Assert.Contains("sudah terdaftar", duplicate.Message);
         Assert.DoesNotContain(await tocs.GetAllTOCAsync(true), t => t.toc_id == toc.toc_id);
     }
 
@@ -119,7 +119,7 @@ public class ListScreenTests(AppFixture app)
         var coverages = Get<CoverageServices>(scope);
         var products = Get<ProductServices>(scope);
         foreach (var code in new[] { "BD_TOC_ON", "BD_TOC_OFF" })
-            Assert.True((await tocs.CreateTOCAsync(new TypeOfCoverModels { toc_code = code, toc_name = code }, "ADMIN")).result);
+            Assert.True((await tocs.CreateTOCAsync(new TypeOfCoverModels { toc_code = code, toc_name = code }, "ADMIN")).Success);
         foreach (var code in new[] { "BD_COV_ON", "BD_COV_OFF" })
             Assert.True((await coverages.CreateCoverageAsync(new CoverageModels { coverage_code = code, coverage_name = code, toc_id = 1 }, "ADMIN")).Success);
         Assert.True((await Get<PartnerServices>(scope).CreatePartnerAsync(new PartnerModels { partner_code = "BD_PTN", partner_name = "Bulk partner" })).IsSuccess);
@@ -127,7 +127,7 @@ public class ListScreenTests(AppFixture app)
         var coverage = await coverages.GetCoverageByCode("BD_COV_ON");
         Assert.True((await products.CreateProductAsync(new ProductModels { product_code = "BD_PRD_ON", product_name = "On", partner_id = partner.partner_id, coverage_id = coverage.coverage_id })).IsSuccess);
         Assert.True((await products.CreateProductAsync(new ProductModels { product_code = "BD_PRD_OFF", product_name = "Off", partner_id = partner.partner_id, coverage_id = coverage.coverage_id, is_active = false })).IsSuccess);
-        Assert.True((await tocs.ToggleStatusAsync((await tocs.GetAllTOCAsync()).Single(t => t.toc_code == "BD_TOC_OFF").toc_id, "ADMIN")).result);
+        Assert.True((await tocs.ToggleStatusAsync((await tocs.GetAllTOCAsync()).Single(t => t.toc_code == "BD_TOC_OFF").toc_id, "ADMIN")).Success);
         Assert.True((await coverages.ToggleStatusAsync((await coverages.GetCoverageByCode("BD_COV_OFF")).coverage_id, "ADMIN")).Success);
 
         Bulk(page, page.Open<TypeOfCover>("/creditlife/setup/product/toc"), "BD_TOC_ON", "BD_TOC_OFF");

@@ -21,7 +21,7 @@ public class UiHelperService
     // 1. KONFIRMASI
     public async Task<bool> ConfirmAsync(string title, string text, string confirmText = "Ya, Lanjutkan", bool isDanger = false)
     {
-        string iconColor = isDanger ? "#ef4444" : "#4f46e5"; // Merah untuk bahaya, Ungu untuk biasa
+        string confirmButtonColor = isDanger ? "#ef4444" : "#4f46e5"; // Merah untuk bahaya, Ungu untuk biasa
         // The anonymous object is serialized as the options object for the page's global
         // Swal.fire, so its property names must match that API.
         var result = await _js.InvokeAsync<SwalResult>("Swal.fire", new
@@ -30,7 +30,7 @@ public class UiHelperService
             text,
             icon = "warning",
             showCancelButton = true,
-            confirmButtonColor = iconColor,
+            confirmButtonColor,
             cancelButtonText = "Batal",
             confirmButtonText = confirmText
         });
@@ -66,20 +66,20 @@ public class UiHelperService
     }
 
     // 4. AKSI MODAL BOOTSTRAP
-    public async Task ShowModalAsync(string modalId)
+    public async Task ShowModalAsync(string selector)
     {
         // Panggil fungsi JS manual untuk buka
-        await _js.InvokeVoidAsync("manageModal", modalId, "show");
+        await _js.InvokeVoidAsync("manageModal", selector, "show");
     }
 
     /// <summary>
-    /// Calls the page-defined manageModal function with "hide". The modalId must match an element
-    /// id on the page.
+    /// Calls the page-defined manageModal function with "hide". The selector ("#id") must match the
+    /// modal element on the page.
     /// </summary>
-    public async Task HideModalAsync(string modalId)
+    public async Task HideModalAsync(string selector)
     {
         // Panggil fungsi JS manual untuk tutup
-        await _js.InvokeVoidAsync("manageModal", modalId, "hide");
+        await _js.InvokeVoidAsync("manageModal", selector, "hide");
     }
 
     /// <summary>

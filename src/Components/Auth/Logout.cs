@@ -23,7 +23,7 @@ namespace CreditLife.Components.Auth
         [Inject] private IJSRuntime JS { get; set; } = default!;
 
         // Kelas pembantu untuk menampung hasil JS interop
-        private class SwalOptionsResult
+        private class SwalResult
         {
             /// <summary>
             /// Only IsConfirmed is read from the dialog result, and any other returned fields are
@@ -69,7 +69,7 @@ namespace CreditLife.Components.Auth
         /// </summary>
         private async Task HandleLogout()
         {
-            var swalResult = await JS.InvokeAsync<SwalOptionsResult>("Swal.fire", new
+            var swalResult = await JS.InvokeAsync<SwalResult>("Swal.fire", new
             {
                 title = "Keluar Sistem?",
                 text = "Apakah Anda yakin ingin mengakhiri sesi di aplikasi Credit Life?",

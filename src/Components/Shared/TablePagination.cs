@@ -50,16 +50,13 @@ namespace CreditLife.Components.Shared {
                 builder.CloseElement();
             }
 
-            foreach (int element in GetPaginationElements()) {
+            foreach (int page in GetPaginationElements()) {
                 // -1 is the gap marker from GetPaginationElements. It never stands for a page, so
                 // it renders as a disabled "..." button with no click handler.
-                if (element == -1) {
+                if (page == -1) {
                     builder.AddMarkupContent(17, "<button class=\"" + DisabledButtonClass + "\" type=\"button\" disabled><span aria-hidden=\"true\">...</span></button>");
                 }
                 else {
-                    // The loop value is copied into a local so each click handler captures its own
-                    // page number.
-                    int page = element;
                     // The current page is drawn highlighted and gets no onclick, so choosing it
                     // again raises no event.
                     if (page == CurrentPage) {

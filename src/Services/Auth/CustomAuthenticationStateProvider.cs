@@ -91,20 +91,20 @@ namespace CreditLife.Services.Auth
 
             await using var context = await _dbContextFactory.CreateDbContextAsync();
 
-            var assignedMenuNames = await (from r in context.Roles
-                                           join um in context.UserRoles on r.RoleId equals um.RoleId
-                                           join rm in context.RoleMenus on r.RoleId equals rm.RoleId
-                                           join m in context.Menus on rm.MenuId equals m.MenuId
-                                           where r.IsActive == true
-                                              && um.IsActive == true
-                                              && rm.IsActive == true
-                                              && m.IsActive == true
-                                              && um.UserId == currentUser.UserId
-                                              && !string.IsNullOrEmpty(m.MenuUrl)
-                                           select m.MenuUrl).ToListAsync();
+            var assignedMenuUrls = await (from r in context.Roles
+                                          join ur in context.UserRoles on r.RoleId equals ur.RoleId
+                                          join rm in context.RoleMenus on r.RoleId equals rm.RoleId
+                                          join m in context.Menus on rm.MenuId equals m.MenuId
+                                          where r.IsActive == true
+                                             && ur.IsActive == true
+                                             && rm.IsActive == true
+                                             && m.IsActive == true
+                                             && ur.UserId == currentUser.UserId
+                                             && !string.IsNullOrEmpty(m.MenuUrl)
+                                          select m.MenuUrl).ToListAsync();
 
             // The path is a menu's address or a page below it, such as a detail page of a list.
-            return assignedMenuNames.Any(url =>
+            return assignedMenuUrls.Any(url =>
             {
                 var menuUrl = url.ToLower().Trim('/');
                 return relativePath == menuUrl || relativePath.StartsWith(menuUrl + "/");

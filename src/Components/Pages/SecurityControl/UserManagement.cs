@@ -549,19 +549,18 @@ namespace CreditLife.Components.Pages.SecurityControl
                 ? await UserService.UpdateUserAsync(currentUser)
                 : await UserService.CreateUserAsync(currentUser);
 
-            // Item1 tells whether the service call succeeded and Item2 holds the message to show.
             // On failure the modal stays open so the input is kept.
-            if (result.Item1)
+            if (result.Success)
             {
                 await UI.HideModalAsync("#userFormModal");
                 // The reload comes before the toast, so the table already shows the saved data
                 // when the message appears.
                 await LoadDataAsync();
-                await UI.ShowSuccessAsync("Saved!", result.Item2);
+                await UI.ShowSuccessAsync("Saved!", result.Message);
             }
             else
             {
-                await UI.ShowErrorAsync("Gagal", result.Item2);
+                await UI.ShowErrorAsync("Gagal", result.Message);
             }
         }
 
@@ -580,7 +579,7 @@ namespace CreditLife.Components.Pages.SecurityControl
 
                 var result = await UserService.UpdateUserAsync(user);
 
-                if (result.Item1)
+                if (result.Success)
                 {
                     await LoadDataAsync();
                     await UI.ShowSuccessAsync("Unlocked!", $"Akun {user.Username} berhasil dibuka dan siap digunakan.");
@@ -592,7 +591,7 @@ namespace CreditLife.Components.Pages.SecurityControl
                     // the row would show as unlocked while it is still locked on the server.
                     user.IsLockedOut = true;
                     user.FailedLoginAttempts = failedAttempts;
-                    await UI.ShowErrorAsync("Gagal", result.Item2);
+                    await UI.ShowErrorAsync("Gagal", result.Message);
                 }
             }
         }
@@ -605,14 +604,14 @@ namespace CreditLife.Components.Pages.SecurityControl
             if (confirm)
             {
                 var result = await UserService.DeleteUserAsync(userId);
-                if (result.Item1)
+                if (result.Success)
                 {
                     await LoadDataAsync();
-                    await UI.ShowSuccessAsync("Deleted!", result.Item2);
+                    await UI.ShowSuccessAsync("Deleted!", result.Message);
                 }
                 else
                 {
-                    await UI.ShowErrorAsync("Gagal", result.Item2);
+                    await UI.ShowErrorAsync("Gagal", result.Message);
                 }
             }
         }
@@ -634,8 +633,8 @@ namespace CreditLife.Components.Pages.SecurityControl
                 foreach (var user in selectedUsers.ToList())
                 {
                     var result = await UserService.DeleteUserAsync(user.UserId);
-                    if (result.Item1) anySuccess = true;
-                    else errors.Add(result.Item2);
+                    if (result.Success) anySuccess = true;
+                    else errors.Add(result.Message);
                 }
 
                 if (anySuccess)

@@ -58,7 +58,7 @@ namespace CreditLife.Services.Setup.Product
         /// as is. The audit fields and is_active are set here, so any values the caller put on them
         /// are overwritten.
         /// </summary>
-        public async Task<(bool result, string message)> CreateTOCAsync(TypeOfCoverModels model, string userId)
+        public async Task<(bool Success, string Message)> CreateTOCAsync(TypeOfCoverModels model, string userId)
         {
             using var context = await _dbContextFactory.CreateDbContextAsync();
 
@@ -93,7 +93,7 @@ namespace CreditLife.Services.Setup.Product
         /// Only code, name and active flag are copied from the model; created_at and created_by on
         /// the stored row stay as they are.
         /// </summary>
-        public async Task<(bool result, string message)> UpdateTOCAsync(TypeOfCoverModels model, string userId)
+        public async Task<(bool Success, string Message)> UpdateTOCAsync(TypeOfCoverModels model, string userId)
         {
             using var context = await _dbContextFactory.CreateDbContextAsync();
 
@@ -132,7 +132,7 @@ namespace CreditLife.Services.Setup.Product
         /// <summary>
         /// Flips is_active each call, so two calls return the record to its original state.
         /// </summary>
-        public async Task<(bool result, string message)> ToggleStatusAsync(int id, string userId)
+        public async Task<(bool Success, string Message)> ToggleStatusAsync(int id, string userId)
         {
             using var context = await _dbContextFactory.CreateDbContextAsync();
 

@@ -25,7 +25,7 @@ namespace CreditLife.Components.Pages.Setup.Application
         private string sortDirection = "asc";
         private string modalTitle = "Create Menu";
 
-        private List<int> selectedMenuId = new(); // store Menu_Id's
+        private List<int> selectedMenuIds = new(); // store Menu_Id's
 
         private List<MenuModels>? filteredMenus;
         private List<MenuModels>? paginatedMenus;
@@ -34,7 +34,7 @@ namespace CreditLife.Components.Pages.Setup.Application
         /// The header checkbox is checked only when every root on the current page is selected;
         /// descendants are not checked here, although select-all adds them.
         /// </summary>
-        private bool isAllSelected => paginatedMenus != null && paginatedMenus.Any() && paginatedMenus.All(u => selectedMenuId.Contains(u.MenuId));
+        private bool isAllSelected => paginatedMenus != null && paginatedMenus.Any() && paginatedMenus.All(u => selectedMenuIds.Contains(u.MenuId));
 
 
         protected override async Task OnInitializedAsync()
@@ -50,7 +50,7 @@ namespace CreditLife.Components.Pages.Setup.Application
             allMenusFlat = await MenuService.GetAllMenusAsync(); // Loaded flat list for dropdown parent references
             // Any reload drops the selection, since ids may no longer exist after a save or
             // delete.
-            selectedMenuId.Clear();
+            selectedMenuIds.Clear();
             ApplyFilter();
         }
 
@@ -143,7 +143,7 @@ namespace CreditLife.Components.Pages.Setup.Application
             currentPage = 1;
             // Any change of search, page size or sort resets to page 1 and clears the selection,
             // so hidden rows are never deleted by bulk delete.
-            selectedMenuId.Clear(); // Clear checkboxes on search
+            selectedMenuIds.Clear(); // Clear checkboxes on search
             ApplyFilter();
         }
 
@@ -151,7 +151,7 @@ namespace CreditLife.Components.Pages.Setup.Application
         {
             // A new list instance is assigned instead of mutating in place, so child rows
             // receiving SelectedIds see a changed reference and re-render.
-            var newSelectedMenus = new List<int>(selectedMenuId);
+            var newSelectedMenus = new List<int>(selectedMenuIds);
 
             if (newSelectedMenus.Contains(menuId))
             {
@@ -162,7 +162,7 @@ namespace CreditLife.Components.Pages.Setup.Application
                 newSelectedMenus.Add(menuId);
             }
 
-            selectedMenuId = newSelectedMenus;
+            selectedMenuIds = newSelectedMenus;
         }
 
         private void ToggleSelectAll(ChangeEventArgs e)
@@ -170,7 +170,7 @@ namespace CreditLife.Components.Pages.Setup.Application
             if (paginatedMenus == null) return;
 
             bool isChecked = e.Value is bool b && b;
-            var newSelectedMenus = new List<int>(selectedMenuId);
+            var newSelectedMenus = new List<int>(selectedMenuIds);
 
             // Select-all covers each visible root and every descendant, so the bulk delete count
             // includes sub-menus.
@@ -200,7 +200,7 @@ namespace CreditLife.Components.Pages.Setup.Application
                 }
             }
 
-            selectedMenuId = newSelectedMenus;
+            selectedMenuIds = newSelectedMenus;
         }
 
         private List<int> GetIdsRecursively(MenuModels menu)
@@ -245,7 +245,7 @@ namespace CreditLife.Components.Pages.Setup.Application
             var result = await JS.InvokeAsync<SwalResult>("Swal.fire", new
             {
                 title = $"Hapus Menu Terpilih?",
-                text = $"Menghapus {selectedMenuId.Count} menu?",
+                text = $"Menghapus {selectedMenuIds.Count} menu?",
                 icon = "warning",
                 showCancelButton = true,
                 cancelButtonColor = "#ef4444",
@@ -258,12 +258,12 @@ namespace CreditLife.Components.Pages.Setup.Application
                 // Deletes run one at a time in selection order; the selection and reload happen
                 // even if some deletes fail, and the failures are counted and shown.
                 int failed = 0;
-                foreach(var id in selectedMenuId){
+                foreach(var id in selectedMenuIds){
                     if (!await MenuService.DeleteMenuAsync(id)) failed++;
                 }
                 // Cleared only after the loop, because the loop is still enumerating
-                // selectedMenuId.
-                selectedMenuId = new();
+                // selectedMenuIds.
+                selectedMenuIds = new();
                 await LoadDataAsync();
                 if (failed == 0)
                     await JS.InvokeVoidAsync("Swal.fire", new { icon = "success", title = "Deleted!", showConfirmButton = false, timer = 1500 });
@@ -354,7 +354,7 @@ namespace CreditLife.Components.Pages.Setup.Application
             currentPage = targetPage;
             // Changing page also clears the selection, so a bulk delete only ever acts on rows
             // selected on the page being shown.
-            selectedMenuId.Clear();
+            selectedMenuIds.Clear();
             UpdatePaginatedList();
         }
 

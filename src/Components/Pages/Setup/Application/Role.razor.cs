@@ -84,19 +84,18 @@ public partial class Role : ComponentBase
         // Codes are stored upper case; the input's text-uppercase class only changes how it looks.
         // A null code would throw here, before any service call.
         this.currentRole.RoleCode = this.currentRole.RoleCode.ToUpper();
-        // Item1 is the success flag and Item2 the message shown in either outcome.
         var res = this.isEditMode ? await RoleService.UpdateRoleAsync(currentRole) : await RoleService.CreateRoleAsync(currentRole);
-        if (res.Item1)
+        if (res.Success)
         {
             await this.UI.HideModalAsync("#roleFormModal");
             // Reload only after a successful save so the grid shows the stored row, not the edited
             // copy.
             await this.LoadDataAsync();
-            await this.UI.ShowSuccessAsync("Tersimpan!", res.Item2);
+            await this.UI.ShowSuccessAsync("Tersimpan!", res.Message);
         }
         else
         {
-            await this.UI.ShowErrorAsync("Gagal!", res.Item2);
+            await this.UI.ShowErrorAsync("Gagal!", res.Message);
         }
     }
 

@@ -284,7 +284,7 @@ public class RoleMenu : ComponentBase
 
         // The modal is opened only after the rows are built, so it never appears empty apart from
         // the spinner.
-        await JSRuntimeExtensions.InvokeVoidAsync(JS, "manageModal", new object[2] { "#matrixModal", "show" });
+        await JS.InvokeVoidAsync("manageModal", "#matrixModal", "show");
         // A second render is needed because the rows were added after the first render.
         StateHasChanged();
     }
@@ -347,10 +347,10 @@ public class RoleMenu : ComponentBase
 
         if (result.IsSuccess)
         {
-            await JSRuntimeExtensions.InvokeVoidAsync(JS, "manageModal", new object[2] { "#matrixModal", "hide" });
+            await JS.InvokeVoidAsync("manageModal", "#matrixModal", "hide");
             // Gives the modal time to finish closing before the success alert appears.
             await Task.Delay(250);
-            await JSRuntimeExtensions.InvokeVoidAsync(JS, "Swal.fire", new
+            await JS.InvokeVoidAsync("Swal.fire", new
             {
                 icon = "success",
                 title = "Berhasil!",
@@ -361,7 +361,7 @@ public class RoleMenu : ComponentBase
         }
         else
         {
-            await JSRuntimeExtensions.InvokeVoidAsync(JS, "Swal.fire", new
+            await JS.InvokeVoidAsync("Swal.fire", new
             {
                 icon = "error",
                 title = "Error Operations!",

@@ -11,7 +11,6 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.EntityFrameworkCore;
 using CreditLife.Helpers;
-using CoverageService = CreditLife.Services.Setup.Product.CoverageServices;
 
 namespace CreditLife.Components.Pages.Setup.Product;
 
@@ -21,7 +20,7 @@ namespace CreditLife.Components.Pages.Setup.Product;
 public class Product : ComponentBase
 {
     private List<ProductModels> allProducts = new();
-    private List<ProductModels> selectedProduct = new();
+    private List<ProductModels> selectedProducts = new();
 
     private List<TypeOfCoverModels> allTocs = new();
     private List<CoverageModels> allCoverages = new();
@@ -32,7 +31,7 @@ public class Product : ComponentBase
     [Inject]
     private UiHelperService UI { get; set; } = default!;
     [Inject]
-    private CoverageService CoverageService { get; set; } = null!;
+    private CoverageServices CoverageService { get; set; } = null!;
     [Inject] private PartnerServices PartnerService { get; set; } = null!;
     [Inject]
     private TypeOfCoverServices TOCService { get; set; } = null!;
@@ -54,7 +53,7 @@ public class Product : ComponentBase
         // The table receives the list instance itself. LoadDataAsync replaces allProducts with a
         // new list, and the next render passes that new instance.
         builder.AddComponentParameter(8, "Items", allProducts);
-        // Selection is kept in selectedProduct, and the bulk-delete button with its count is shown
+        // Selection is kept in selectedProducts, and the bulk-delete button with its count is shown
         // only while that list is non-empty.
         builder.AddComponentParameter(9, "SelectedItemsChanged", EventCallback.Factory.Create<List<ProductModels>>(this, OnSelectionChanged));
         builder.AddComponentParameter(10, "FilterFunction", new Func<ProductModels, string, bool>(SearchFilter));
@@ -103,13 +102,13 @@ public class Product : ComponentBase
         builder.AddMarkupContent(3, "<i class=\"fas fa-plus\"></i>");
         builder.CloseElement();
 
-        if (selectedProduct.Any())
+        if (selectedProducts.Any())
         {
             builder.OpenElement(4, "button");
             builder.AddAttribute(5, "class", "btn btn-danger shadow-sm rounded-3");
             builder.AddAttribute(6, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, ConfirmBulkDelete));
             builder.AddMarkupContent(7, "<i class=\"fas fa-trash-alt\"></i> (");
-            builder.AddContent(8, selectedProduct.Count);
+            builder.AddContent(8, selectedProducts.Count);
             builder.AddMarkupContent(9, ")");
             builder.CloseElement();
         }
@@ -359,7 +358,7 @@ public class Product : ComponentBase
 
     private void OnSelectionChanged(List<ProductModels> items)
     {
-        selectedProduct = items;
+        selectedProducts = items;
     }
 
     private async Task LoadDataAsync()
@@ -490,7 +489,7 @@ public class Product : ComponentBase
         // confirms.
         var confirmed = await UI.ConfirmAsync(
             "Hapus Massal", 
-            $"Hapus {selectedProduct.Count} data?",
+            $"Hapus {selectedProducts.Count} data?",
             "Ya, Lanjutkan",
             true  
         );
@@ -501,9 +500,9 @@ public class Product : ComponentBase
             // a row that was already inactive is not turned active again. Failed toggles are
             // reported together instead of the success toast.
             var errors = new List<string>();
-            foreach (var loker in selectedProduct.Where(x => x.is_active))
+            foreach (var product in selectedProducts.Where(x => x.is_active))
             {
-                var res = await ProductService.ToggleStatusAsync(loker.product_id);
+                var res = await ProductService.ToggleStatusAsync(product.product_id);
                 if (!res.IsSuccess) errors.Add(res.Message);
             }
 
@@ -516,7 +515,7 @@ public class Product : ComponentBase
             // The selection is cleared only after the reload. The table may still hold its own
             // selection state, so this list and the toolbar count can differ until the table
             // raises SelectedItemsChanged again.
-            selectedProduct.Clear(); // Bersihkan seleksi tabel
+            selectedProducts.Clear(); // Bersihkan seleksi tabel
         }
     }
 

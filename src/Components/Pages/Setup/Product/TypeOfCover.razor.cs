@@ -4,6 +4,7 @@ using CreditLife.Services.Setup.Product;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Authorization;
+using System.Security.Claims;
 
 namespace CreditLife.Components.Pages.Setup.Product
 {
@@ -29,7 +30,7 @@ namespace CreditLife.Components.Pages.Setup.Product
             // Falls back to "ADMIN" when the name-identifier claim is absent, so the "SYSTEM"
             // default above is replaced on every load and a missing claim still yields a non-null
             // user id for saves.
-            currentUserId = authState.User.FindFirst("http://schemas.xmlsoap.org/ws/2005/05/identity/claims/nameidentifier")?.Value ?? "ADMIN";
+            currentUserId = authState.User.FindFirst(ClaimTypes.NameIdentifier)?.Value ?? "ADMIN";
             await LoadDataAsync();
         }
         private async Task LoadDataAsync() => allTocs = await TOCService.GetAllTOCAsync(false);
@@ -74,13 +75,13 @@ namespace CreditLife.Components.Pages.Setup.Product
             // submitted.
             currentToc.toc_code = currentToc.toc_code.ToUpper();
             var res = isEditMode ? await TOCService.UpdateTOCAsync(currentToc, currentUserId) : await TOCService.CreateTOCAsync(currentToc, currentUserId);
-            if (res.result)
+            if (res.Success)
             {
                 await UI.HideModalAsync("#tocFormModal");
                 await LoadDataAsync();
-                await UI.ShowSuccessAsync("Tersimpan!", res.message);
+                await UI.ShowSuccessAsync("Tersimpan!", res.Message);
             }
-            else { await UI.ShowErrorAsync("Gagal!", res.message); }
+            else { await UI.ShowErrorAsync("Gagal!", res.Message); }
         }
 
         // ==========================================
@@ -96,8 +97,8 @@ namespace CreditLife.Components.Pages.Setup.Product
                 // The list is reloaded only on success. On failure the error is shown and the table
                 // keeps its current data.
                 var res = await TOCService.ToggleStatusAsync(item.toc_id, currentUserId);
-                if (res.result) { await LoadDataAsync(); await UI.ShowSuccessAsync("Berhasil", res.message); }
-                else { await UI.ShowErrorAsync("Gagal", res.message); }
+                if (res.Success) { await LoadDataAsync(); await UI.ShowSuccessAsync("Berhasil", res.Message); }
+                else { await UI.ShowErrorAsync("Gagal", res.Message); }
             }
         }
 
@@ -114,7 +115,7 @@ namespace CreditLife.Components.Pages.Setup.Product
                 foreach (var item in selectedTocs.Where(x => x.is_active))
                 {
                     var res = await TOCService.ToggleStatusAsync(item.toc_id, currentUserId);
-                    if (!res.result) errors.Add(res.message);
+                    if (!res.Success) errors.Add(res.Message);
                 }
 
                 await LoadDataAsync();
