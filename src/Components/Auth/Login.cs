@@ -205,7 +205,7 @@ namespace CreditLife.Components.Auth
 
             if (authState.User.Identity != null && authState.User.Identity.IsAuthenticated)
             {
-                Navigation.NavigateTo("/creditlife/dashboard/executive", forceLoad: false, replace: false);
+                Navigation.NavigateTo("/creditlife/dashboard/executive");
             }
         }
 

@@ -86,7 +86,7 @@ namespace CreditLife.Components.Auth
             {
                 await AuthProvider.SignOutAsync();
                 // Navigates without forceLoad, so the login page opens inside the current circuit.
-                Navigation.NavigateTo("/creditlife/login", forceLoad: false, replace: false);
+                Navigation.NavigateTo("/creditlife/login");
             }
         }
     }

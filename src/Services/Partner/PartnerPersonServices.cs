@@ -17,12 +17,12 @@ namespace CreditLife.Services.Partner
     {
         private readonly IDbContextFactory<AppDbContext> _dbContextFactory;
         private readonly CustomAuthenticationStateProvider _authProvider;
-        private readonly Microsoft.Extensions.Logging.ILogger<PartnerPersonServices> _logger;
+        private readonly ILogger<PartnerPersonServices> _logger;
 
         public PartnerPersonServices(
             IDbContextFactory<AppDbContext> dbContextFactory,
             CustomAuthenticationStateProvider authProvider,
-            Microsoft.Extensions.Logging.ILogger<PartnerPersonServices> logger)
+            ILogger<PartnerPersonServices> logger)
         {
             _dbContextFactory = dbContextFactory;
             _authProvider = authProvider;

@@ -14,12 +14,12 @@ namespace CreditLife.Services.Partner
         private readonly IDbContextFactory<AppDbContext> _dbContextFactory;
         private readonly CustomAuthenticationStateProvider _authProvider;
 
-        private readonly Microsoft.Extensions.Logging.ILogger<PartnerServices> _logger;
+        private readonly ILogger<PartnerServices> _logger;
 
         public PartnerServices(
             IDbContextFactory<AppDbContext> dbContextFactory,
             CustomAuthenticationStateProvider authProvider,
-            Microsoft.Extensions.Logging.ILogger<PartnerServices> logger)
+            ILogger<PartnerServices> logger)
         {
             _dbContextFactory = dbContextFactory;
             _authProvider = authProvider;

@@ -14,7 +14,7 @@ namespace CreditLife.Components.Pages.Partner
     [Layout(typeof(Layout.MainLayout))]
     public partial class Partner : ComponentBase
     {
-        [Inject] private CreditLife.Helpers.UiHelperService UI { get; set; } = null!;
+        [Inject] private UiHelperService UI { get; set; } = null!;
         [Inject] private PartnerServices PartnerService { get; set; } = null!;
 
         private List<PartnerModels> allPartners = new();

@@ -319,7 +319,7 @@ namespace CreditLife.Components.Pages.Partner
         private async Task SaveAddress()
         {
             // Routing rule: address_id 0 means create, any other value means update of that id.
-            CreditLife.Common.Result<PartnerAddressModels> res = (currentAddress.address_id == 0)
+            var res = (currentAddress.address_id == 0)
                 ? await AddressService.CreateAddressAsync(currentAddress)
                 : await AddressService.UpdateAddressAsync(currentAddress);
 

@@ -19,11 +19,11 @@ namespace CreditLife.Services.Setup.Application
     {
         private readonly IDbContextFactory<AppDbContext> _dbContextFactory;
         private readonly CurrentUserService _currentUserService;
-        private readonly Microsoft.Extensions.Logging.ILogger<RoleServices> _logger;
+        private readonly ILogger<RoleServices> _logger;
 
         public RoleServices(IDbContextFactory<AppDbContext> dbContextFactory, 
                             CurrentUserService currentUserService, 
-                            Microsoft.Extensions.Logging.ILogger<RoleServices> logger)
+                            ILogger<RoleServices> logger)
         {
             _dbContextFactory = dbContextFactory;
             _currentUserService = currentUserService;

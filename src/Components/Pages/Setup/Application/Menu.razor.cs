@@ -9,8 +9,8 @@ namespace CreditLife.Components.Pages.Setup.Application
     public partial class Menu
     {
         [Inject] private IJSRuntime JS { get; set; } = default!;
-        [Inject] private CreditLife.Services.Setup.Application.MenuStateServices MenuState { get; set; } = default!;
-        [Inject] private CreditLife.Services.Setup.Application.MenuServices MenuService { get; set; } = default!;
+        [Inject] private MenuStateServices MenuState { get; set; } = default!;
+        [Inject] private MenuServices MenuService { get; set; } = default!;
 
         private List<MenuModels>? allMenus;
         private List<MenuModels>? allMenusFlat;

@@ -186,8 +186,8 @@ public class Coverage : ComponentBase
         builder.AddAttribute(6, "class", "d-block rounded-3 shadow-sm border");
         builder.OpenComponent<TableCapsule<CoverageModels>>(7);
         builder.AddComponentParameter(8, "Items", allCoverages);
-        builder.AddComponentParameter(9, "OnExport", EventCallback.Factory.Create(this, new Func<Task>(HandleExport)));
-        builder.AddComponentParameter(10, "SelectedItemsChanged", EventCallback.Factory.Create<List<CoverageModels>>(this, new Action<List<CoverageModels>>(OnSelectionChanged)));
+        builder.AddComponentParameter(9, "OnExport", EventCallback.Factory.Create(this, HandleExport));
+        builder.AddComponentParameter(10, "SelectedItemsChanged", EventCallback.Factory.Create<List<CoverageModels>>(this, OnSelectionChanged));
         builder.AddAttribute(11, "ToolbarActions", (RenderFragment)RenderToolbar);
         builder.AddAttribute(12, "ChildContent", (RenderFragment)RenderColumns);
         builder.AddAttribute(13, "ActionsTemplate", (RenderFragment<CoverageModels>)RenderRowActions);
@@ -225,7 +225,7 @@ public class Coverage : ComponentBase
         // for it.
         builder.AddComponentParameter(33, "Model", currentCoverage);
         // SaveCoverage only runs after the DataAnnotationsValidator checks pass.
-        builder.AddComponentParameter(34, "OnValidSubmit", EventCallback.Factory.Create<EditContext>(this, new Func<Task>(SaveCoverage)));
+        builder.AddComponentParameter(34, "OnValidSubmit", EventCallback.Factory.Create<EditContext>(this, SaveCoverage));
         builder.AddAttribute(35, "ChildContent", (RenderFragment<EditContext>)RenderFormContent);
         builder.CloseComponent();
 
@@ -238,13 +238,13 @@ public class Coverage : ComponentBase
     {
         builder.OpenElement(0, "button");
         builder.AddAttribute(1, "class", "btn btn-primary shadow-sm rounded-3");
-        builder.AddAttribute(2, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, new Func<Task>(OpenCreateModal)));
+        builder.AddAttribute(2, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, OpenCreateModal));
         builder.AddMarkupContent(3, "<i class=\"fas fa-plus\"></i>");
         builder.CloseElement();
 
         builder.OpenElement(4, "button");
         builder.AddAttribute(5, "class", "btn btn-success shadow-sm rounded-3");
-        builder.AddAttribute(6, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, new Func<Task>(OpenUploadModal)));
+        builder.AddAttribute(6, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, OpenUploadModal));
         builder.AddMarkupContent(7, "<i class=\"fas fa-upload\"></i>");
         builder.CloseElement();
 
@@ -254,7 +254,7 @@ public class Coverage : ComponentBase
         {
             builder.OpenElement(8, "button");
             builder.AddAttribute(9, "class", "btn btn-danger shadow-sm rounded-3");
-            builder.AddAttribute(10, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, new Func<Task>(ConfirmBulkDelete)));
+            builder.AddAttribute(10, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, ConfirmBulkDelete));
             builder.AddMarkupContent(11, "<i class=\"fas fa-trash-alt\"></i> (");
             builder.AddContent(12, selectedCoverages.Count);
             builder.AddMarkupContent(13, ")");
@@ -329,14 +329,14 @@ public class Coverage : ComponentBase
         builder.AddAttribute(1, "class", "btn btn-sm btn-light border text-warning");
         builder.AddAttribute(2, "title", "Edit");
         // The lambda captures this row's item, so each button edits or toggles its own record.
-        builder.AddAttribute(3, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, new Func<Task>(() => OpenEditModal(item))));
+        builder.AddAttribute(3, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => OpenEditModal(item)));
         builder.AddMarkupContent(4, "<i class=\"fas fa-pencil-alt\"></i>");
         builder.CloseElement();
 
         builder.OpenElement(5, "button");
         builder.AddAttribute(6, "class", "btn btn-sm btn-light border text-danger");
         builder.AddAttribute(7, "title", "Ubah Status");
-        builder.AddAttribute(8, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, new Func<Task>(() => ConfirmToggleStatus(item))));
+        builder.AddAttribute(8, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => ConfirmToggleStatus(item)));
         builder.OpenElement(9, "i");
         // The icon follows the current status: ban for an active record, check for an inactive
         // one.
