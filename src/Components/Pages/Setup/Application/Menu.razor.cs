@@ -34,7 +34,7 @@ namespace CreditLife.Components.Pages.Setup.Application
         /// The header checkbox is checked only when every root on the current page is selected;
         /// descendants are not checked here, although select-all adds them.
         /// </summary>
-        private bool isAllSelected => paginatedMenus != null && paginatedMenus.Any() && paginatedMenus.All(u => selectedMenuIds.Contains(u.MenuId));
+        private bool isAllSelected => paginatedMenus != null && paginatedMenus.Any() && paginatedMenus.All(m => selectedMenuIds.Contains(m.MenuId));
 
 
         protected override async Task OnInitializedAsync()
